@@ -1,0 +1,60 @@
+using System;
+using System.IO;
+using System.Runtime.InteropServices;
+using Xunit;
+
+namespace ScreenCamera.Tests
+{
+    public class StartupTests
+    {
+        [DllImport("libc", SetLastError = true)]
+        static extern int shm_open(string name, int oflag, int mode);
+        [DllImport("libc")]
+        static extern int shm_unlink(string name);
+        [DllImport("libc")]
+        static extern int close(int fd);
+
+        const int O_CREAT = 0x40, O_RDWR = 0x2;
+
+        [Fact]
+        public void CaptionsComeFromTheShippedLangIni()
+        {
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+            // As SetLang builds the path: working directory, a backslash, lang.ini.
+            IniFile ini = new IniFile(Directory.GetCurrentDirectory() + @"\lang.ini");
+            Assert.Equal("Remove", ini.IniReadValue("english", "IDD_TMP_000069"));
+            Assert.Equal("Record", ini.IniReadValue("ENGLISH", "idd_dialogrecquality_idc_static6"));
+            Assert.Equal("", ini.IniReadValue("english", "NO_SUCH_KEY"));
+            Assert.Equal("", ini.IniReadValue("klingon", "IDD_TMP_000069"));
+        }
+
+        [Fact]
+        public void IniValuesAreCutAtTheBufferSizeAndWritesAreReadBack()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".ini");
+            IniFile ini = new IniFile(path);
+            ini.IniWriteValue("s", "long", new string('x', 400));
+            ini.IniWriteValue("s", "k", "one");
+            ini.IniWriteValue("S", "K", "two");
+            Assert.Equal(254, ini.IniReadValue("s", "long").Length);
+            Assert.Equal("two", ini.IniReadValue("s", "k"));
+            File.Delete(path);
+        }
+
+        [Fact]
+        public void ProxyIsRunningOnlyWhileTheLauncherSharedMemoryExists()
+        {
+            string name = "SCREENCAMERADLG" + Guid.NewGuid().ToString("N");
+            using (SharedMem mem = new SharedMem())
+            {
+                Assert.False(mem.IsProxyRunning(name));
+                int fd = shm_open("/" + name, O_CREAT | O_RDWR, Convert.ToInt32("600", 8));
+                Assert.True(fd >= 0);
+                Assert.True(mem.IsProxyRunning(name));
+                close(fd);
+                shm_unlink("/" + name);
+                Assert.False(mem.IsProxyRunning(name));
+            }
+        }
+    }
+}
