@@ -1015,7 +1015,7 @@ namespace ScreenCamera
 
             proc1.FileName = "explorer.exe";
 
-            proc1.Arguments = Properties.Settings.Default.s_Videos_Folder;
+            proc1.Arguments = Properties.Settings.Default.s_Videos_Folder.Replace('\\', Path.DirectorySeparatorChar);
             Process process;
             process = new System.Diagnostics.Process();
             process.StartInfo = proc1;
@@ -1034,7 +1034,7 @@ namespace ScreenCamera
 
             proc1.FileName = "explorer.exe";
 
-            proc1.Arguments = Properties.Settings.Default.s_Pictures_Folder;
+            proc1.Arguments = Properties.Settings.Default.s_Pictures_Folder.Replace('\\', Path.DirectorySeparatorChar);
             Process process;
             process = new System.Diagnostics.Process();
             process.StartInfo = proc1;

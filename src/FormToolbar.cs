@@ -490,7 +490,7 @@ namespace ScreenCamera
             p.StartInfo.UseShellExecute = false;
             p.StartInfo.CreateNoWindow = true;
             p.StartInfo.FileName = "explorer.exe";
-            p.StartInfo.Arguments = Properties.Settings.Default.s_Videos_Folder;
+            p.StartInfo.Arguments = Properties.Settings.Default.s_Videos_Folder.Replace('\\', Path.DirectorySeparatorChar);
 
             p.Start();
             p.Dispose();
@@ -501,7 +501,7 @@ namespace ScreenCamera
             p.StartInfo.UseShellExecute = false;
             p.StartInfo.CreateNoWindow = true;
             p.StartInfo.FileName = "explorer.exe";
-            p.StartInfo.Arguments = Properties.Settings.Default.s_Pictures_Folder;
+            p.StartInfo.Arguments = Properties.Settings.Default.s_Pictures_Folder.Replace('\\', Path.DirectorySeparatorChar);
 
             p.Start();
             p.Dispose();

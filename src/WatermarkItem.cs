@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.IO;
 
 namespace ScreenCamera
 {
@@ -17,7 +18,16 @@ namespace ScreenCamera
     {
         public string m_sName = "";
         public WatermarkType m_type;
-        public string m_sImagePath = "";
+        private string sImagePath = "";
+        /// <summary>
+        /// The image file, with '\' read as this system's folder separator: the callers build
+        /// placeholder paths with '\', which Image.FromFile does not take under Mono.
+        /// </summary>
+        public string m_sImagePath
+        {
+            get { return sImagePath; }
+            set { sImagePath = value.Replace('\\', Path.DirectorySeparatorChar); }
+        }
         public WatermarkPosition m_Position;
         public int m_X_Offset;
         public int m_Y_Offset;
