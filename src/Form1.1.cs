@@ -343,7 +343,7 @@ namespace ScreenCamera
 
         private void RemoveAllFilesInAFolder(string sfolder)
         {
-            foreach (string sfile in Directory.GetFiles(sfolder))
+            foreach (string sfile in Directory.GetFiles(sfolder.Replace('\\', Path.DirectorySeparatorChar)))
             {
                 File.Delete(sfile);
             }

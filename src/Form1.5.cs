@@ -1002,6 +1002,9 @@ namespace ScreenCamera
                     timerCronometer.Enabled = true;
                     break;
             }
+            // A recording started or stopped on the toolbar locks or frees the resolution and tab 6 here as well.
+            Enable_ScreenCamera_Resolution_Change(recorderStatus == RecordingStatus.pyIdle);
+            Enable_MainUI_Tabs_On_Recording_Status_Change(recorderStatus == RecordingStatus.pyIdle);
 
             // Starts the countdown before recording when that setting is on.
             if (Settings.Default.bCronometerBackwardsOn == true)
