@@ -151,12 +151,12 @@ namespace ScreenCamera.Tests
         }
 
         [Fact]
-        public void ChosenVideosFolderOpensAndIsEmptiedOnlyAfterTheWarningIsAccepted()
+        public void ChosenVideosFolderOpensAndTheDefaultPicturesFolderEmptiesOnlyAfterTheWarning()
         {
             string dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Chosen");
             Directory.CreateDirectory(dir);
             File.WriteAllText(Path.Combine(dir, "take1.mp4"), "");
-            using (MainWindow main = new MainWindow(s => s.bShowedWarningAboutRemovingAllVideosFiles = false))
+            using (MainWindow main = new MainWindow(s => { s.bShowedWarningAboutRemovingAllPicturesFiles = false; s.s_Pictures_Folder = "Pictures\\"; }))
             {
                 FolderBrowserDialog dlg = main.Get<FolderBrowserDialog>("folderBrowserDialog1");
                 dlg.SelectedPath = dir;
@@ -166,12 +166,13 @@ namespace ScreenCamera.Tests
                 Assert.Equal(dir + "\\", main.Get<TextBox>("textBoxVideosFolder").Text);
                 Assert.Contains("take1.mp4", Output(() => Click(main, "toolStripButton2"), "take1"));
 
+                File.WriteAllText("Pictures/shot1.png", "");
                 OnWindow("FormWarnAllFilesWillBeRemoved", f => f.Close());
-                main.Get<Button>("button25").PerformClick();
-                Assert.Single(Directory.GetFiles(dir));
+                main.Get<Button>("button26").PerformClick();
+                Assert.Single(Directory.GetFiles("Pictures"));
                 OnWindow("FormWarnAllFilesWillBeRemoved", f => Field<Button>(f, "buttonOK").PerformClick());
-                main.Get<Button>("button25").PerformClick();
-                Assert.Empty(Directory.GetFiles(dir));
+                main.Get<Button>("button26").PerformClick();
+                Assert.Empty(Directory.GetFiles("Pictures"));
             }
         }
 
