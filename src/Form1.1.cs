@@ -497,7 +497,8 @@ namespace ScreenCamera
 
         /// <summary>
         /// ResizeEnd is not raised on maximize, so the maximized state is noted here, after
-        /// Form1_Resize has run; Form1_Resize clears it when the window leaves that state.
+        /// Form1_Resize has run, and the preview is reconnected at the new size as on leaving
+        /// that state; Form1_Resize clears it when the window leaves that state.
         /// </summary>
         protected override void OnResize(EventArgs e)
         {
@@ -505,6 +506,7 @@ namespace ScreenCamera
 
             if (WindowState == FormWindowState.Maximized)
             {
+                timerReconnectScreenCameraAfterUIMaximized.Enabled = true;
                 bMaximized = true;
             }
         }

@@ -271,7 +271,9 @@ namespace ScreenCamera
             // Only the driver output is mirrored; the previews above keep the unmirrored frame.
             if (bInvertVideoSentToDriver == true)
             {
-                bmpVideoMixedInverted = CloneImage(bmpVideoMixed);
+                // Clone copies the pixels as they are: under Mono, RotateFlip leaves a bitmap that
+                // Graphics has drawn into, as CloneImage's copy is, unflipped.
+                bmpVideoMixedInverted = (Image)bmpVideoMixed.Clone();
                 bmpVideoMixedInverted.RotateFlip(RotateFlipType.RotateNoneFlipX);
                 // GetHbitmap creates a GDI object that must be released with DeleteObject, which
                 // is done below.

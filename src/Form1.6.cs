@@ -304,9 +304,10 @@ namespace ScreenCamera
 
 
             // Setting SelectedIndex raises the combo event, which returns at once because of the
-            // flag set above. If the index is already selected, no event fires and the flag stays
-            // set until the next user change, which is then skipped.
+            // flag set above. If the index is already selected, no event fires, so the flag is
+            // cleared here, or the user's next choice would be skipped.
             comboBoxScreenCameraResolutions.SelectedIndex = i_index_closest_resolution;
+            bForcedComboboxScreenCameraResolutionsSelect = false;
 
             this.bmpSlideshowMatrix.Dispose();
             this.bmpSlideshowMatrix = new Bitmap(arrayScreenCameraResolutions[i_index_closest_resolution].X, arrayScreenCameraResolutions[i_index_closest_resolution].Y);
@@ -324,9 +325,9 @@ namespace ScreenCamera
 
 
             bForcedComboboxScreenCameraResolutionsSelect = true;
-            // Same flag rule as above: it relies on SelectedIndex raising the change event to
-            // clear the flag.
+            // Same flag rule as above.
             comboBoxScreenCameraResolutions.SelectedIndex = i_index_closest_resolution;
+            bForcedComboboxScreenCameraResolutionsSelect = false;
 
 
             this.bmpSlideshowMatrix.Dispose();
