@@ -83,7 +83,8 @@ namespace ScreenCamera
 
             timerSelectWatermark.Enabled = false;
 
-            // Needs at least one selected item, or indexing SelectedItems throws.
+            // Clicking empty space in the list leaves no selected item: there is no layer to load.
+            if (listView2.SelectedItems.Count == 0) return;
             string ss = listView2.SelectedItems[0].Text;
 
             foreach (WatermarkItem item2 in WatermarkList)
@@ -281,6 +282,9 @@ namespace ScreenCamera
                 }
 
             }
+            // A value equal to the control's own raised no event and left the flag set, which
+            // would swallow the user's next edit.
+            bForceChecked = false;
             // Gives focus back to the list, after the tab switch above.
             listView2.Select();
 
@@ -837,10 +841,12 @@ namespace ScreenCamera
         }
 
         /// <summary>
-        /// Removes the layer whose name matches the selected list row. Needs one selected row.
+        /// Removes the layer whose name matches the selected list row; with no selected row there
+        /// is nothing to remove.
         /// </summary>
         private void button2_Click(object sender, EventArgs e)
         {
+            if (listView2.SelectedItems.Count == 0) return;
             int index = 0;
             foreach (WatermarkItem item2 in WatermarkList)
             {

@@ -14,9 +14,8 @@ namespace ScreenCamera
         #region Screen Camera Functions
         public void Superimpose()
         {
-            // Every layer draws into bmpVideoMixed through this one Graphics, so a transform set
-            // by one layer stays in place for everything drawn after it until G is disposed at the
-            // end.
+            // Every layer draws into bmpVideoMixed through this one Graphics; a text layer's
+            // rotation is undone after it is drawn, so later layers are not turned with it.
             Graphics G = Graphics.FromImage(bmpVideoMixed);
 
             // Layers are painted from slot 6 down to slot 0, so the source in slot 6 ends up at
@@ -759,6 +758,7 @@ namespace ScreenCamera
 
 
                                         fontSettingSize.Dispose();
+                                        G.ResetTransform();
                                         break;
 
 
