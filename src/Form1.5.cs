@@ -221,12 +221,12 @@ namespace ScreenCamera
 
                         bCaptureMovieFrame = false;
                     }
-                }
-                else
-                {
-                    if (bmpMovieLast != null)
+                    else
                     {
-                        bmpMovie = CloneImage(bmpMovieLast);
+                        if (bmpMovieLast != null)
+                        {
+                            bmpMovie = CloneImage(bmpMovieLast);
+                        }
                     }
                 }
 
