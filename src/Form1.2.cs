@@ -782,6 +782,7 @@ namespace ScreenCamera
             imageListView1.Items.Clear();
             imageListView1.ResumeLayout(true);
             imageListView1.Invalidate();
+            List_Images_Slideshow.Clear();
 
             checkBoxSlideshow.Enabled = false;
             bSlideshowLoaded = false;
