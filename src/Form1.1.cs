@@ -387,7 +387,7 @@ namespace ScreenCamera
                 keyboard.Acquire();
 
                 bHotkeyDown = new bool[5];
-                timerHotkeys = new System.Windows.Forms.Timer();
+                timerHotkeys = new System.Windows.Forms.Timer(components);
                 timerHotkeys.Interval = 50;
                 timerHotkeys.Tick += timerHotkeys_Tick;
                 timerHotkeys.Enabled = true;
