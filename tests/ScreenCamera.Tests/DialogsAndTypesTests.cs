@@ -7,6 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using ScreenCamera.Properties;
 using Xunit;
+using static ScreenCamera.Tests.MainWindow;
 
 namespace ScreenCamera.Tests
 {
@@ -22,11 +23,6 @@ namespace ScreenCamera.Tests
             }));
             f.ShowDialog();
             if (error != null) throw error;
-        }
-
-        static T Find<T>(Form f, string name) where T : Control
-        {
-            return (T)f.Controls.Find(name, true)[0];
         }
 
         static void Click(Form f, string name)

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using ScreenCamera.Properties;
 using Xunit;
+using static ScreenCamera.Tests.MainWindow;
 
 namespace ScreenCamera.Tests
 {
@@ -31,8 +32,6 @@ namespace ScreenCamera.Tests
             }
         }
 
-        static bool Wait(Func<bool> condition) => MainWindow.WaitFor(condition);
-
         [Fact]
         public void ScreenIsCapturedAtTheChosenRateUntilUnchecked()
         {
@@ -40,10 +39,10 @@ namespace ScreenCamera.Tests
             {
                 main.Get<ComboBox>("comboBoxScreenCaptureFPS").SelectedIndex = 4;
                 Assert.Equal(200, main.Get<Timer>("timerCaptureScreen").Interval);
-                Assert.True(Wait(() => Count(main, Color.Empty) == 0));
+                Assert.True(WaitFor(() => Count(main, Color.Empty) == 0));
                 main.Get<CheckBox>("checkBoxScreen").Checked = false;
                 Assert.False(main.Get<Timer>("timerCaptureScreen").Enabled);
-                Assert.True(Wait(() => Count(main, Color.Empty) == 80 * 60));
+                Assert.True(WaitFor(() => Count(main, Color.Empty) == 80 * 60));
             }
         }
 
@@ -69,7 +68,7 @@ namespace ScreenCamera.Tests
                 main.Get<Button>("button5").PerformClick();
                 Assert.Contains(", 1280, 1024, 1024, ", main.DriverLog);
                 main.Get<ComboBox>("comboBoxScreenCameraResolutions").SelectedIndex = 2;
-                Assert.True(Wait(() => main.DriverLog.EndsWith("DrawBitmapToDriver(800x600, 0)\n")));
+                Assert.True(WaitFor(() => main.DriverLog.EndsWith("DrawBitmapToDriver(800x600, 0)\n")));
             }
         }
 
@@ -95,18 +94,13 @@ namespace ScreenCamera.Tests
                 main.Get<CheckBox>("checkBoxColor").Checked = true;
                 Assert.False(main.Get<CheckBox>("checkBoxScreen").Checked);
                 ColorDialog dialog = main.Get<ColorDialog>("colorDialog1");
-                Timer answer = new Timer { Interval = 50 };
-                answer.Tick += (s, e) =>
+                Answer("DialogForm", f =>
                 {
-                    Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.Modal);
-                    if (f == null) return;
-                    answer.Dispose();
                     dialog.Color = Color.Red;  // as picked in the dialog
                     f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
-                };
-                answer.Start();
+                });
                 main.Get<Button>("button10").PerformClick();
-                Assert.True(Wait(() => Count(main, Color.Red) == 80 * 60));
+                Assert.True(WaitFor(() => Count(main, Color.Red) == 80 * 60));
             }
         }
 
@@ -117,17 +111,17 @@ namespace ScreenCamera.Tests
             {
                 MainWindow.Answer<FormGetLayerName>(d => d.AcceptButton.PerformClick());
                 main.Get<ToolStripMenuItem>("textToolStripMenuItem").PerformClick();
-                Assert.True(Wait(() => Count(main, Color.LightGreen) > 0));
+                Assert.True(WaitFor(() => Count(main, Color.LightGreen) > 0));
                 // A source turned on comes to the front: the colour hides the text.
                 main.Get<CheckBox>("checkBoxColor").Checked = true;
-                Assert.True(Wait(() => Count(main, Color.LightGreen) == 0));
+                Assert.True(WaitFor(() => Count(main, Color.LightGreen) == 0));
                 // A button acts only on the tab that shows it.
                 main.Get<TabControl>("tabControl1").SelectedIndex = 5;
                 main.Get<Button>("btnBringToFrontOverlays").PerformClick();
-                Assert.True(Wait(() => Count(main, Color.LightGreen) > 0));
+                Assert.True(WaitFor(() => Count(main, Color.LightGreen) > 0));
                 main.Get<TabControl>("tabControl1").SelectedIndex = 0;
                 main.Get<Button>("btnBringToFrontColor").PerformClick();
-                Assert.True(Wait(() => Count(main, Color.LightGreen) == 0));
+                Assert.True(WaitFor(() => Count(main, Color.LightGreen) == 0));
             }
         }
 
@@ -141,9 +135,9 @@ namespace ScreenCamera.Tests
                 white.Show();
                 PictureBox preview = main.Get<PictureBox>("pbPreview");
                 Func<int, bool> whiteAt = x => WhiteOnScreen(preview.PointToScreen(new Point(x, 8)));
-                Assert.True(Wait(() => whiteAt(8) && !whiteAt(preview.Width - 8)));
+                Assert.True(WaitFor(() => whiteAt(8) && !whiteAt(preview.Width - 8)));
                 main.Get<CheckBox>("checkBox10").Checked = true;
-                Assert.True(Wait(() => !whiteAt(8) && whiteAt(preview.Width - 8)));
+                Assert.True(WaitFor(() => !whiteAt(8) && whiteAt(preview.Width - 8)));
                 Assert.Equal(Color.White.ToArgb(), Frame(main).GetPixel(16, 16).ToArgb());
             }
         }

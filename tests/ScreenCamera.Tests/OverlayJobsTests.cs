@@ -6,14 +6,13 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static ScreenCamera.Tests.MainWindow;
 
 namespace ScreenCamera.Tests
 {
     // Overlay layers, overlay profiles and the drawing layer, driven through the main window.
     public class OverlayJobsTests
     {
-        const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
-
         static MainWindow OnOverlaysTab()
         {
             MainWindow main = new MainWindow();
@@ -25,7 +24,7 @@ namespace ScreenCamera.Tests
         // Adds a layer through the add-layer menu, naming it in the dialog.
         static void AddLayer(MainWindow main, string menuItem, string name)
         {
-            MainWindow.Answer<FormGetLayerName>(d => { d.Controls.Find("textBox1", true)[0].Text = name; ((Button)d.Controls.Find("buttonOK", true)[0]).PerformClick(); });
+            MainWindow.Answer<FormGetLayerName>(d => { Find<TextBox>(d, "textBox1").Text = name; Find<Button>(d, "buttonOK").PerformClick(); });
             main.Get<ToolStripMenuItem>(menuItem + "ToolStripMenuItem").PerformClick();
         }
 
@@ -54,13 +53,6 @@ namespace ScreenCamera.Tests
         // The placeholder image is white.
         static bool Corner(Bitmap b) => b.GetPixel(b.Width - 20, b.Height - 20).ToArgb() == Color.White.ToArgb();
 
-        // Answers the next of Mono's own dialogs (a form type internal to System.Windows.Forms).
-        static void AnswerMono(string formType, Action<Form> answer)
-        {
-            Type form = typeof(Form).Assembly.GetType("System.Windows.Forms." + formType);
-            typeof(MainWindow).GetMethod("Answer").MakeGenericMethod(form).Invoke(null, new object[] { answer });
-        }
-
         [Fact]
         public void AddedLayersAppearWhereTheirSettingsSayAndGoWhenRemoved()
         {
@@ -69,7 +61,7 @@ namespace ScreenCamera.Tests
                 Add(main, "text", "A");
                 // A name already in use is refused with a message and adds nothing.
                 bool refused = false;
-                AnswerMono("MessageBox+MessageBoxForm", f => { refused = true; f.Close(); });
+                Answer("MessageBoxForm", f => { refused = true; f.Close(); });
                 AddLayer(main, "image", "A");
                 Assert.True(MainWindow.WaitFor(() => refused));
                 Add(main, "image", "B");
@@ -142,11 +134,11 @@ namespace ScreenCamera.Tests
                     f.Controls.OfType<ComboBox>().First(c => c.Text.EndsWith(".txt")).Text = profile;
                     ((Button)f.AcceptButton).PerformClick();
                 };
-                AnswerMono("CommonDialog+DialogForm", answer);
+                Answer("DialogForm", answer);
                 main.Get<Button>("button18").PerformClick();
                 // The third layer's image has gone since the profile was saved.
                 File.WriteAllText(profile, File.ReadAllText(profile).Replace(gone, dir + "gone-since.png"));
-                AnswerMono("CommonDialog+DialogForm", answer);
+                Answer("DialogForm", answer);
                 main.Get<Button>("button19").PerformClick();
                 Assert.True(MainWindow.WaitFor(() => list.Count == 3 && !main.Get<Timer>("timerOpenOverlayProfileIniFile").Enabled));
 
@@ -174,13 +166,8 @@ namespace ScreenCamera.Tests
                 FormDrawToolbarDettached toolbar = main.Get<FormDrawToolbarDettached>("frmDrawToolbarDettached");
                 Assert.True(toolbar.Visible);
                 // A rectangle dragged from (40,40) to (200,150).
-                MainWindow.Answer<FormFreezeScreenAndDrawOver>(f =>
-                {
-                    foreach (string ev in new[] { "MouseDown", "MouseMove", "MouseUp" })
-                        f.GetType().GetMethod("FormFreezeScreenAndDrawOver_" + ev, Private).Invoke(f, new object[] { f,
-                            new MouseEventArgs(MouseButtons.Left, 1, ev == "MouseDown" ? 40 : 200, ev == "MouseDown" ? 40 : 150, 0) });
-                });
-                ((ToolStripButton)toolbar.GetType().GetField("toolStripButton16", Private).GetValue(toolbar)).PerformClick();
+                MainWindow.Answer<FormFreezeScreenAndDrawOver>(f => { Mouse(f, "MouseDown", 40, 40); Mouse(f, "MouseMove", 200, 150); Mouse(f, "MouseUp", 200, 150); });
+                Field<ToolStripButton>(toolbar, "toolStripButton16").PerformClick();
                 // Its left side, over the screen: the drawing layer was brought to the front.
                 Assert.True(Frame(main, b => b.GetPixel(40, 100).ToArgb() == Color.Red.ToArgb()));
                 Assert.True(main.Form.Visible);

@@ -2,53 +2,16 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using ScreenCamera.Properties;
 using Xunit;
+using static ScreenCamera.Tests.MainWindow;
 
 namespace ScreenCamera.Tests
 {
     // Recording, picture, tray, hotkeys, folders, compact toolbar and menus of the main window.
     public class RecordingJobsTests
     {
-        [DllImport("libc")] static extern int open(string path, int flags, int mode);
-        [DllImport("libc")] static extern int close(int fd);
-        [DllImport("libc")] static extern int dup(int fd);
-        [DllImport("libc")] static extern int dup2(int fd, int fd2);
-
-        // What the programs the window starts (explorer.exe, control.exe, browser) print.
-        static string Output(Action act, string expected)
-        {
-            string file = Path.GetTempFileName();
-            int saved = dup(1), fd = open(file, 0x201, 0);
-            dup2(fd, 1);
-            close(fd);
-            try { act(); MainWindow.WaitFor(() => File.ReadAllText(file).Contains(expected)); }
-            finally { dup2(saved, 1); close(saved); }
-            return File.ReadAllText(file);
-        }
-
-        // Acts on the next window of this class (Mono's message box has no public type).
-        static void OnWindow(string type, Action<Form> act)
-        {
-            Timer t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().Name == type);
-                if (f == null) return;
-                t.Dispose();
-                act(f);
-            };
-            t.Start();
-        }
-
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
         static void Click(MainWindow main, string item)
         {
             main.Get<ToolStripItem>(item).PerformClick();
@@ -66,13 +29,13 @@ namespace ScreenCamera.Tests
             {
                 main.Get<TabControl>("tabControl1").SelectedIndex = 6;
                 main.Get<CheckBox>("checkBoxAudioSource").Checked = true;
-                Assert.Contains("control.exe: mmsys.cpl,,1", Output(() => main.Get<Button>("btnShowAudioSystemMixer").PerformClick(), "control"));
+                Assert.Contains("control.exe: mmsys.cpl,,1", StandardOutput(() => main.Get<Button>("btnShowAudioSystemMixer").PerformClick(), "control"));
                 Click(main, "toolStripButton5");
                 Assert.Contains("RecordMP4(1, \"Stand-in audio input\"", main.DriverLog);
                 Assert.True(MainWindow.WaitFor(() => main.Get<ToolStripLabel>("labelCronometer").Text == "00:00:01"));
                 Click(main, "toolStripButton6");
                 Click(main, "toolStripButton5");
-                Assert.Contains("/Videos/", Output(() => Click(main, "toolStripButton9"), "explorer"));
+                Assert.Contains("/Videos/", StandardOutput(() => Click(main, "toolStripButton9"), "explorer"));
                 Assert.Matches("Pause.*\n.*Resume.*\n.*ReleaseRecord", string.Join("\n", main.DriverLog.Split('\n').Where(l => !l.Contains("DrawBitmap"))));
                 Assert.True(main.Get<ComboBox>("comboBoxScreenCameraResolutions").Enabled);
             }
@@ -83,7 +46,7 @@ namespace ScreenCamera.Tests
         {
             using (MainWindow main = new MainWindow())
             {
-                OnWindow("FormRecordWithTimer", f =>
+                Answer("FormRecordWithTimer", f =>
                 {
                     Field<NumericUpDown>(f, "numericUpDownSeconds").Value = 2;
                     Field<CheckBox>(f, "checkBoxHidden").Checked = false;
@@ -102,7 +65,7 @@ namespace ScreenCamera.Tests
         {
             using (MainWindow main = new MainWindow(s => { s.bShowedRecordAndHideExplanation = false; s.bShowedExplanationHideButton = true; }))
             {
-                OnWindow("FormDoubleClickOnIconToStopExplanation", f => Field<Button>(f, "buttonOK").PerformClick());
+                Answer("FormDoubleClickOnIconToStopExplanation", f => Field<Button>(f, "buttonOK").PerformClick());
                 Click(main, "btnRecordAndHide");
                 Assert.True(Settings.Default.bShowedRecordAndHideExplanation);
                 Assert.True(!main.Form.Visible && main.Get<NotifyIcon>("notifyIcon1").Visible);
@@ -125,7 +88,7 @@ namespace ScreenCamera.Tests
         {
             using (MainWindow main = new MainWindow(s => s.bOpenImagesFolderAfterPhotoCapture = true))
             {
-                Assert.Contains("/Pictures/", Output(() => Click(main, "toolStripButton8"), "explorer"));
+                Assert.Contains("/Pictures/", StandardOutput(() => Click(main, "toolStripButton8"), "explorer"));
                 Assert.Contains("TakePicture(\"" + Settings.Default.s_Pictures_Folder + "\"", main.DriverLog);
                 Assert.True(main.Get<ToolStripLabel>("tipSuccess").Available);
             }
@@ -143,7 +106,7 @@ namespace ScreenCamera.Tests
                 finally { Process.Start("xdotool", "keyup ctrl+shift+r").WaitForExit(); }
 
                 string message = null;
-                OnWindow("MessageBoxForm", f => { message = Field<string>(f, "msgbox_text"); f.Close(); });
+                Answer("MessageBoxForm", f => { message = Field<string>(f, "msgbox_text"); f.Close(); });
                 main.Get<ComboBox>("comboBoxHotkeyPause").SelectedIndex = 'R' - 'A';
                 Assert.Equal("This hotkey is already in use.", message);
                 Assert.Equal("P", Settings.Default.HotkeyPause);
@@ -161,16 +124,16 @@ namespace ScreenCamera.Tests
                 FolderBrowserDialog dlg = main.Get<FolderBrowserDialog>("folderBrowserDialog1");
                 dlg.SelectedPath = dir;
                 main.Get<TabControl>("tabControl1").SelectedIndex = 6;
-                OnWindow("DialogForm", f => Field<Button>(dlg, "okButton").PerformClick());
+                Answer("DialogForm", f => Field<Button>(dlg, "okButton").PerformClick());
                 main.Get<Button>("button6").PerformClick();
                 Assert.Equal(dir + "\\", main.Get<TextBox>("textBoxVideosFolder").Text);
-                Assert.Contains("take1.mp4", Output(() => Click(main, "toolStripButton2"), "take1"));
+                Assert.Contains("take1.mp4", StandardOutput(() => Click(main, "toolStripButton2"), "take1"));
 
                 File.WriteAllText("Pictures/shot1.png", "");
-                OnWindow("FormWarnAllFilesWillBeRemoved", f => f.Close());
+                Answer("FormWarnAllFilesWillBeRemoved", f => f.Close());
                 main.Get<Button>("button26").PerformClick();
                 Assert.Single(Directory.GetFiles("Pictures"));
-                OnWindow("FormWarnAllFilesWillBeRemoved", f => Field<Button>(f, "buttonOK").PerformClick());
+                Answer("FormWarnAllFilesWillBeRemoved", f => Field<Button>(f, "buttonOK").PerformClick());
                 main.Get<Button>("button26").PerformClick();
                 Assert.Empty(Directory.GetFiles("Pictures"));
             }
@@ -182,14 +145,13 @@ namespace ScreenCamera.Tests
         {
             using (MainWindow main = new MainWindow(s => s.bShowedShowToolbarExplanationHowToComeBackToMainUI = false))
             {
-                OnWindow("FormExplainThatClosingToolbarGoesBackToMainUI", f => f.Close());
+                Answer("FormExplainThatClosingToolbarGoesBackToMainUI", f => f.Close());
                 Click(main, "toolStripButton1");
                 Assert.True(MainWindow.WaitFor(() => main.Get<FormToolbar>("frmToolbar") != null));
                 FormToolbar tb = main.Get<FormToolbar>("frmToolbar");
 
                 ContextMenuStrip menu = Field<ContextMenuStrip>(tb, "popupmenuSources");
-                typeof(FormToolbar).GetMethod("popupmenuSources_ItemClicked", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(tb, new object[] { menu, new ToolStripItemClickedEventArgs(menu.Items[4]) });
+                Invoke(tb, "popupmenuSources_ItemClicked", menu, new ToolStripItemClickedEventArgs(menu.Items[4]));
                 Assert.True(main.Get<CheckBox>("checkBoxColor").Checked);
                 Field<ToolStripMenuItem>(tb, "toolStripMenuItem17").PerformClick();
                 Assert.Equal(new[] { 6, 4 }, main.Get<int[]>("arrayOrderVideoSources").Take(2));
@@ -210,17 +172,17 @@ namespace ScreenCamera.Tests
             using (MainWindow main = new MainWindow(s => s.s_Order_URL = "https://www.vendor.example/screencamera/order.asp"))
             {
                 bool evaluation = false;
-                OnWindow("FormAbout", f => { evaluation = Field<Label>(f, "labelEvaluation").Visible; f.Close(); });
+                Answer("FormAbout", f => { evaluation = Field<Label>(f, "labelEvaluation").Visible; f.Close(); });
                 Click(main, "aboutToolStripMenuItem");
                 Assert.True(evaluation);
 
-                OnWindow("FormUpdates", f =>
+                Answer("FormUpdates", f =>
                 {
-                    f.GetType().GetMethod("linkLabel1_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[2]);
+                    Invoke(f, "linkLabel1_LinkClicked", null, null);
                     f.Close();
                 });
-                Assert.Contains(site + "order.asp", Output(() => Click(main, "updatesToolStripMenuItem"), "browser"));
-                Assert.Contains(site + "promo-9-90.asp", Output(() => Click(main, "purchaseLifetimeFor990ToolStripMenuItem"), "browser"));
+                Assert.Contains(site + "order.asp", StandardOutput(() => Click(main, "updatesToolStripMenuItem"), "browser"));
+                Assert.Contains(site + "promo-9-90.asp", StandardOutput(() => Click(main, "purchaseLifetimeFor990ToolStripMenuItem"), "browser"));
 
                 Click(main, "exitToolStripMenuItem");
                 Assert.True(main.Form.IsDisposed);

@@ -3,11 +3,11 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Manina.Windows.Forms;
 using ScreenCamera.Properties;
 using Xunit;
+using static ScreenCamera.Tests.MainWindow;
 
 namespace ScreenCamera.Tests
 {
@@ -58,16 +58,6 @@ namespace ScreenCamera.Tests
                 return seen.Count >= n;
             });
             return seen.ToArray();
-        }
-
-        static T Find<T>(Form f, string name) where T : Control
-        {
-            return (T)f.Controls.Find(name, true)[0];
-        }
-
-        static void Call(object o, string name)
-        {
-            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
         }
 
         [Fact]
@@ -159,13 +149,7 @@ namespace ScreenCamera.Tests
                 TabControl tabs = main.Get<TabControl>("tabControl1");
                 ImageListView view = main.Get<ImageListView>("imageListView1");
                 // The folder dialog opens at the last folder chosen; OK takes it.
-                Timer ok = new Timer { Interval = 300 };
-                ok.Tick += (s, e) =>
-                {
-                    Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x != main.Form && x.Visible);
-                    if (f != null) { ok.Dispose(); ((Button)f.AcceptButton).PerformClick(); }
-                };
-                ok.Start();
+                Answer("DialogForm", f => ((Button)f.AcceptButton).PerformClick());
                 main.Get<ToolStripButton>("toolStripButton4").PerformClick();
                 Assert.Equal(3, view.Items.Count);
                 main.Get<ToolStripButton>("toolStripButton7").PerformClick();
@@ -211,7 +195,7 @@ namespace ScreenCamera.Tests
                 Find<RadioButton>(bars[2], "radioButtonPosition4").PerformClick();
                 Find<RadioButton>(bars[2], "radioButtonSize2").PerformClick();
                 Find<CheckBox>(bars[2], "checkBoxInvertV").Checked = true;
-                Call(bars[2], "checkBoxInvertV_Click");
+                Invoke(bars[2], "checkBoxInvertV_Click");
                 Assert.True(main.Get<RadioButton>("radioButton23").Checked && main.Get<RadioButton>("radioButton30").Checked);
                 Assert.True(main.Get<CheckBox>("checkBoxWebcamInvertV").Checked);
                 Assert.Equal(new[] { 4, 2 }, new[] { Settings.Default.ipositionwebcam, Settings.Default.isizewebcam });
@@ -239,7 +223,7 @@ namespace ScreenCamera.Tests
                 Find<Button>(bar, "btnPlay").PerformClick();
                 Assert.False(main.Get<Button>("buttonPlay").Enabled);
                 shown.Value = 50;
-                Call(bar, "trackBarPosition_Scroll");
+                Invoke(bar, "trackBarPosition_Scroll");
                 Assert.InRange(clock.Position, 100000000L, 110000000L);
                 Assert.True(MainWindow.WaitFor(() => shown.Value >= 50));
                 Find<Button>(bar, "btnStop").PerformClick();

@@ -1,21 +1,11 @@
 using System;
 using System.IO;
-using System.Runtime.InteropServices;
 using Xunit;
 
 namespace ScreenCamera.Tests
 {
     public class StartupTests
     {
-        [DllImport("libc", SetLastError = true)]
-        static extern int shm_open(string name, int oflag, int mode);
-        [DllImport("libc")]
-        static extern int shm_unlink(string name);
-        [DllImport("libc")]
-        static extern int close(int fd);
-
-        const int O_CREAT = 0x40, O_RDWR = 0x2;
-
         [Fact]
         public void CaptionsComeFromTheShippedLangIni()
         {
@@ -48,11 +38,10 @@ namespace ScreenCamera.Tests
             using (SharedMem mem = new SharedMem())
             {
                 Assert.False(mem.IsProxyRunning(name));
-                int fd = shm_open("/" + name, O_CREAT | O_RDWR, Convert.ToInt32("600", 8));
+                int fd = MainWindow.CreateSharedMemory(name);
                 Assert.True(fd >= 0);
                 Assert.True(mem.IsProxyRunning(name));
-                close(fd);
-                shm_unlink("/" + name);
+                MainWindow.RemoveSharedMemory(name, fd);
                 Assert.False(mem.IsProxyRunning(name));
             }
         }
