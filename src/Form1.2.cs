@@ -422,6 +422,8 @@ namespace ScreenCamera
                 // set track value to 0
                 bForcedTrackBar1ValueChange = true;
                 trackBarVideoPosition.Value = i_desired_position_in_seconds;
+                // An unchanged value raises no event: clear the flag, or the user's next seek is skipped.
+                bForcedTrackBar1ValueChange = false;
             }
 
             // *** play
@@ -543,6 +545,8 @@ namespace ScreenCamera
                 //  print position in track bar position
                 bForcedTrackBar1ValueChange = true;
                 trackBarVideoPosition.Value = (int)l_current_position_in_seconds;
+                // An unchanged value raises no event: clear the flag, or the user's next seek is skipped.
+                bForcedTrackBar1ValueChange = false;
             }
 
 

@@ -82,12 +82,12 @@ namespace ScreenCamera.Tests
                 Playback clock = main.Get<Playback>("m_Playback");
                 Assert.Equal(20, main.Get<TrackBar>("trackBarVideoPosition").Maximum);
                 main.Get<CheckBox>("checkBoxMovie").Checked = true;
+                main.Get<TrackBar>("trackBarVideoPosition").Value = 1;
+                Assert.InRange(clock.Position, 10000000L, 15000000L);
                 Assert.True(MainWindow.WaitFor(() => Color.FromArgb(Frames(main, 1)[0]).A == 255));
                 // Between two grabs the mix shows the last grabbed frame again.
                 Assert.All(Frames(main, 8), c => Assert.Equal(255, Color.FromArgb(c).A));
 
-                main.Get<TrackBar>("trackBarVideoPosition").Value = 1;
-                Assert.InRange(clock.Position, 10000000L, 15000000L);
                 main.Get<Button>("buttonPause").PerformClick();
                 long paused = clock.Position;
                 MainWindow.Pump(300);
