@@ -253,7 +253,7 @@ namespace ScreenCamera
         /// "Color [A=255, R=0, G=255, B=0]". Alpha is ignored. A named colour such as
         /// "Color [Red]" makes Substring or Int32.Parse throw.
         /// </summary>
-        private static Color ColorFromString(string scolor)
+        internal static Color ColorFromString(string scolor)
         {
             int ip = scolor.IndexOf("R=");
             int ie = scolor.IndexOf(",", ip);

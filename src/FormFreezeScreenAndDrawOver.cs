@@ -50,18 +50,16 @@ namespace ScreenCamera
         }
 
         /// <summary>
-        /// Same parsing as the draw toolbar's: "Color [A=255, R=10, G=20, B=30]" gives an opaque
-        /// colour with those channels.
+        /// The captured monitor as it is now, and its bounds.
         /// </summary>
-        private Color ColorFromString(string scolor)
+        internal static Bitmap Freeze_Monitor(out Rectangle rMonitor)
         {
-            int i0 = scolor.IndexOf("R=");
-            string sR = scolor.Substring(i0 + 2, scolor.IndexOf(",", i0) - (i0 + 2));
-            i0 = scolor.IndexOf("G=");
-            string sG = scolor.Substring(i0 + 2, scolor.IndexOf(",", i0) - (i0 + 2));
-            i0 = scolor.IndexOf("B=");
-            string sB = scolor.Substring(i0 + 2, scolor.IndexOf("]", i0) - (i0 + 2));
-            return Color.FromArgb(int.Parse(sR), int.Parse(sG), int.Parse(sB));
+            rMonitor = Screen.AllScreens.ElementAt(Properties.Settings.Default.i_index_monitor_being_captured).Bounds;
+            Bitmap bmp = new Bitmap(rMonitor.Width, rMonitor.Height);
+            Graphics g = Graphics.FromImage(bmp);
+            g.CopyFromScreen(rMonitor.X, rMonitor.Y, 0, 0, rMonitor.Size);
+            g.Dispose();
+            return bmp;
         }
 
         /// <summary>
@@ -70,16 +68,13 @@ namespace ScreenCamera
         /// </summary>
         private void FormFreezeScreenAndDrawOver_Load(object sender, EventArgs e)
         {
-            Rectangle rMonitor = Screen.AllScreens.ElementAt(Properties.Settings.Default.i_index_monitor_being_captured).Bounds;
-            bmpFrozenScreen = new Bitmap(rMonitor.Width, rMonitor.Height);
-            Graphics g = Graphics.FromImage(bmpFrozenScreen);
-            g.CopyFromScreen(rMonitor.X, rMonitor.Y, 0, 0, rMonitor.Size);
-            g.Dispose();
+            Rectangle rMonitor;
+            bmpFrozenScreen = Freeze_Monitor(out rMonitor);
             Bounds = rMonitor;
 
             itool = Properties.Settings.Default.i_current_draw_tool;
             int index = Properties.Settings.Default.i_line_width_index;
-            Color c = ColorFromString(Properties.Settings.Default.color_Draw);
+            Color c = Form1.ColorFromString(Properties.Settings.Default.color_Draw);
             // Pen width is (index + 1) * 4 pixels, as the draw toolbar renders it.
             pen = new Pen(c, (index + 1) * 4);
 

@@ -39,11 +39,8 @@ namespace ScreenCamera
         /// </summary>
         private void FormScreenCaptureSelectRegion_Load(object sender, EventArgs e)
         {
-            Rectangle rMonitor = Screen.AllScreens.ElementAt(Properties.Settings.Default.i_index_monitor_being_captured).Bounds;
-            bmpFrozenScreen = new Bitmap(rMonitor.Width, rMonitor.Height);
-            Graphics g = Graphics.FromImage(bmpFrozenScreen);
-            g.CopyFromScreen(rMonitor.X, rMonitor.Y, 0, 0, rMonitor.Size);
-            g.Dispose();
+            Rectangle rMonitor;
+            bmpFrozenScreen = FormFreezeScreenAndDrawOver.Freeze_Monitor(out rMonitor);
             Bounds = rMonitor;
 
             sizeOutput = rMonitor.Size;
