@@ -97,8 +97,9 @@ namespace ScreenCamera
 
         private void toolStripButton11_Click(object sender, EventArgs e)
         {
-            // Stops any countdown already running before the dialog opens, so a countdown is never
-            // left going behind it.
+            // A countdown already running waits while the dialog is open, and goes on unless the
+            // dialog is left with a new schedule or with "Cancel schedule".
+            bool bcountdownrunning = timerSecondsBeforeStartingRecording.Enabled;
             timerSecondsBeforeStartingRecording.Enabled = false;
             FormRecordWithTimer dlg = new FormRecordWithTimer();
             dlg.ShowDialog();
@@ -122,6 +123,10 @@ namespace ScreenCamera
 
                     timerSecondsBeforeStartingRecording.Enabled = true;
                 }
+            }
+            else
+            {
+                timerSecondsBeforeStartingRecording.Enabled = bcountdownrunning;
             }
         }
 

@@ -759,12 +759,14 @@ namespace ScreenCamera
             stimestamp = FormatTimeToGrabSnapshot(iposition);
             Capture_Thumbnail_PNG(stimestamp, s_Temp_IMG_fn);
 
-            // If no file was written, playback and its restart timer are stopped, and the grab
-            // timer stays off.
+            // If no file was written (the end of the movie), playback and its restart timer are
+            // stopped, the grab timer stays off, and the movie starts again if looping is on.
             if (File.Exists(s_Temp_IMG_fn) == false)
             {
                 Stop_Movie();
                 timerRestartMovie.Enabled = false;
+                if (Settings.Default.bLoopMovie)
+                    timerLoopMovie.Enabled = true;
                 return;
             }
 

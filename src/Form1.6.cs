@@ -173,6 +173,7 @@ namespace ScreenCamera
                 return;
 
             selected_item.m_sText = FormEnterTextForWatermark2.sTextEntered;
+            textBox2.Text = selected_item.m_sText;
 
         }
 

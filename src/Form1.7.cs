@@ -323,6 +323,18 @@ namespace ScreenCamera
 			timerHideTipSucess.Enabled = true;
 		}
 
+		/// <summary>
+		/// Opens the order page the launcher passed (O=).
+		/// </summary>
+		private void buyNowToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			Process process = new Process();
+			process.StartInfo.UseShellExecute = true;
+			process.StartInfo.FileName = Properties.Settings.Default.s_Order_URL;
+			process.Start();
+			process.Dispose();
+		}
+
 		private void purchaseLifetimeFor990ToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			Process process = new Process();

@@ -786,6 +786,10 @@ namespace ScreenCamera
         /// </summary>
         private bool Start_Slideshow()
         {
+            // Ticked on the slideshow tab, the images are still in the view: they are taken as
+            // leaving the tab takes them.
+            if (imageListView1.Items.Count > 0)
+                List_Images_Slideshow = new System.Collections.Generic.LinkedList<string>(imageListView1.Items.Select(i => i.FileName));
             if (List_Images_Slideshow.Count() == 0) return false;
             Properties.Settings.Default.bSlideshowPaused = false;
             Properties.Settings.Default.Save();

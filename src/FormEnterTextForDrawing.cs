@@ -32,7 +32,10 @@ namespace ScreenCamera
             {
                 comboBoxFont.Items.Add(family.Name);
             }
-            comboBoxFont.SelectedIndex = Math.Max(0, comboBoxFont.Items.IndexOf(Properties.Settings.Default.sDrawingFont));
+            // A saved font that is not installed gives way to the plain sans font, not to the first
+            // family listed, which can be a symbol font.
+            string sfont = Properties.Settings.Default.sDrawingFont;
+            comboBoxFont.SelectedItem = comboBoxFont.Items.Contains(sfont) ? sfont : FontFamily.GenericSansSerif.Name;
             numericUpDownSize.Value = Math.Max(1, Properties.Settings.Default.iDrawingTextFontSize);
             radioButtonLeft.Checked = Properties.Settings.Default.iDrawingTextAligment == 0;
             radioButtonCenter.Checked = Properties.Settings.Default.iDrawingTextAligment == 1;

@@ -753,6 +753,8 @@ namespace ScreenCamera
         /// </summary>
         private void toolStripButton3_Click(object sender, EventArgs e)
         {
+            // A running countdown waits while the dialog is open and goes on if it is left without OK.
+            bool bcountdownrunning = timerSecondsBeforeStartingRecording.Enabled;
             timerSecondsBeforeStartingRecording.Enabled = false;
             FormRecordWithTimer frm = new FormRecordWithTimer();
             frm.ShowDialog();
@@ -772,6 +774,10 @@ namespace ScreenCamera
                     isecondsbeforestartrecording = Properties.Settings.Default.iSecondsBeforeStartingRecording;
                     timerSecondsBeforeStartingRecording.Enabled = true;
                 }
+            }
+            else
+            {
+                timerSecondsBeforeStartingRecording.Enabled = bcountdownrunning;
             }
         }
 

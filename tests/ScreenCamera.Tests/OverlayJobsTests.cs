@@ -83,7 +83,10 @@ namespace ScreenCamera.Tests
                 Settle(main);
                 main.Get<Button>("button2").PerformClick();
                 Assert.True(Frame(main, b => Text(b) && !Corner(b)));
-                main.Get<Button>("button4").PerformClick();
+                // "Remove all" fits beside its image, so it does not read as "Remove".
+                Button all = main.Get<Button>("button4");
+                Assert.True(TextRenderer.MeasureText(all.Text, all.Font).Width + all.Image.Width < all.Width);
+                all.PerformClick();
                 Assert.False(main.Get<CheckBox>("checkBoxOverlays").Enabled);
                 Assert.True(Frame(main, b => !Text(b)));
             }
@@ -104,6 +107,11 @@ namespace ScreenCamera.Tests
                 WatermarkItem text = (WatermarkItem)main.Get<ArrayList>("WatermarkList")[0];
                 Assert.True(text.m_b_Text_Bold);
                 Assert.Equal(30, text.m_rotation_angle);
+                // A new text is shown in the layer's box, where the next edit starts from.
+                Answer<FormEnterTextForWatermark>(f => { Find<TextBox>(f, "textBox1").Text = "HELLO"; Find<Button>(f, "buttonOK").PerformClick(); });
+                main.Get<Button>("button1").PerformClick();
+                Assert.Equal("HELLO", text.m_sText);
+                Assert.Equal("HELLO", main.Get<TextBox>("textBox2").Text);
                 // The image drawn after the turned text still fills its corner.
                 MainWindow.Pump(300);
                 Assert.True(Frame(main, Corner));

@@ -54,6 +54,9 @@ namespace ScreenCamera.Tests
                 });
                 Click(main, "toolStripButton11");
                 Assert.True(MainWindow.WaitFor(() => main.Get<ToolStripLabel>("labelCronometer").Text == "00:00:02"));
+                // The dialog closed without OK leaves the countdown running.
+                Answer("FormRecordWithTimer", f => f.Close());
+                Click(main, "toolStripButton11");
                 Assert.DoesNotContain("RecordMP4", main.DriverLog);
                 Assert.True(MainWindow.WaitFor(() => main.DriverLog.Contains("RecordMP4")));
             }
@@ -183,6 +186,7 @@ namespace ScreenCamera.Tests
                 });
                 Assert.Contains(site + "order.asp", StandardOutput(() => Click(main, "updatesToolStripMenuItem"), "browser"));
                 Assert.Contains(site + "promo-9-90.asp", StandardOutput(() => Click(main, "purchaseLifetimeFor990ToolStripMenuItem"), "browser"));
+                Assert.Contains(site + "order.asp", StandardOutput(() => Click(main, "buyNowToolStripMenuItem"), "browser"));
 
                 Click(main, "exitToolStripMenuItem");
                 Assert.True(main.Form.IsDisposed);

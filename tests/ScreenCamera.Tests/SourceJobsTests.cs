@@ -117,7 +117,8 @@ namespace ScreenCamera.Tests
         {
             using (MainWindow main = Open(3))
             {
-                Drop(main, Movie("short.mp4", "duration=2.9"));
+                // A whole-second movie: its end is found by the frame grab, not the position check.
+                Drop(main, Movie("short.mp4", "duration=3"));
                 Playback clock = main.Get<Playback>("m_Playback");
                 Button play = main.Get<Button>("buttonPlay");
                 main.Get<CheckBox>("checkBoxLoopMovie").Checked = true;
@@ -155,9 +156,10 @@ namespace ScreenCamera.Tests
                 main.Get<ToolStripButton>("toolStripButton7").PerformClick();
                 int[] kept = view.Items.Select(i => Color.FromName(Path.GetFileNameWithoutExtension(i.FileName)).ToArgb()).ToArray();
                 Assert.Equal(2, kept.Length);
+                // Ticked on its own tab, the timers alone show the images still in the view.
                 main.Get<CheckBox>("checkBoxSlideshow").Checked = true;
-                tabs.SelectedIndex = 0;
                 Assert.True(MainWindow.WaitFor(() => kept.Contains(Frames(main, 1)[0])));
+                tabs.SelectedIndex = 0;
                 // Each next image is a random one of the list.
                 Assert.Equal(new[] { 0, 1 }, Enumerable.Range(0, 40).Select(i =>
                 {

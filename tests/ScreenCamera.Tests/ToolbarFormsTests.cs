@@ -81,6 +81,7 @@ namespace ScreenCamera.Tests
             Settings s = Settings.Default;
             s.i_current_draw_tool = 4;
             s.sDrawingText = "before";
+            s.sDrawingFont = "Verdana";
             s.bShowedHowToDrawOverFrozenScreen = true;
             using (Form main = new Form())
             using (FormDrawToolbarDettached dt = new FormDrawToolbarDettached { hWndMainUI = (long)main.Handle })
@@ -103,7 +104,8 @@ namespace ScreenCamera.Tests
                 Assert.Equal("Hello", s.sDrawingText);
                 Assert.Equal(9, s.iDrawingTextFontSize);
                 Assert.Equal(2, s.iDrawingTextAligment);
-                Assert.NotEqual("", s.sDrawingFont);
+                // The saved Verdana, where it is not installed, gives way to the plain sans font.
+                Assert.Contains(s.sDrawingFont, new[] { "Verdana", FontFamily.GenericSansSerif.Name });
             }
         }
 
@@ -132,6 +134,9 @@ namespace ScreenCamera.Tests
                 Assert.Equal(7, s.iSecondsBeforeStartingRecording);
                 Assert.True(s.bScheduleStartRecordingHidden);
                 Assert.True(s.bCronometerBackwardsOn);
+                Answer<FormRecordWithTimer>(f => f.Close());
+                Invoke(tb, "toolStripButton3_Click");
+                Assert.True(countdown.Enabled);
 
                 Answer<FormRecordWithTimer>(f => Find<Button>(f, "buttonQuitSchedule").PerformClick());
                 Invoke(tb, "toolStripButton3_Click");
