@@ -142,11 +142,11 @@ namespace ScreenCamera
             // only as far as the timer interval, and it stops while paused because the timer is
             // disabled.
             Settings.Default.l_Seconds_of_Recording += 1;
-            // Hours wrap at 24 because TimeSpan.Hours is only the hours part of the value.
-            // Example: 90061 seconds shows 01:01:01.
+            // Hours are the whole hours of the total, so they go past 24. Example: 90061 seconds
+            // shows 25:01:01.
             TimeSpan myTime = TimeSpan.FromSeconds(Settings.Default.l_Seconds_of_Recording);
             string sTime =
-                String.Format("{0:D2}:{1:D2}:{2:D2}", myTime.Hours, myTime.Minutes, myTime.Seconds);
+                String.Format("{0:D2}:{1:D2}:{2:D2}", (int)myTime.TotalHours, myTime.Minutes, myTime.Seconds);
             labelCronometer.Text = sTime;
 
             if (notifyIcon1.Visible)
@@ -215,6 +215,7 @@ namespace ScreenCamera
             timerAddTextWatermark.Enabled = false;
             FormGetLayerName dlg = new FormGetLayerName();
             dlg.ShowDialog();
+            dlg.Dispose();
             if (dlg.bok)
             {
                 sNewLayerName = dlg.sLayerName;
@@ -273,9 +274,10 @@ namespace ScreenCamera
                         Graphics gImage = Graphics.FromImage(bmp);
                         gImage.SmoothingMode = SmoothingMode.AntiAlias;
                         // The image is loaded from disk again for every watermark on every call. A
-                        // missing or unreadable path throws here, and the exception escapes this
-                        // method.
-                        Image img = Bitmap.FromFile(wi.m_sImagePath);
+                        // missing or unreadable file skips the layer.
+                        Image img;
+                        try { img = Bitmap.FromFile(wi.m_sImagePath); }
+                        catch { gImage.Dispose(); break; }
                         // Keeps the source aspect ratio. The width is a percentage of the frame
                         // and the height follows from it. Example: a 400x200 logo at m_Size 25 on
                         // a 1280-wide frame is drawn 320x160.
@@ -370,19 +372,19 @@ namespace ScreenCamera
                         // Grows the font one point at a time until the measured text is at least
                         // m_Size percent of the frame width. Example: a 1920-pixel frame at m_Size
                         // 50 gives a target of 960 pixels. The loop only ends once some size
-                        // reaches the target, so the cost grows with the target width.
-                        while (txtsize.Width < maxwidth)
+                        // reaches the target, so the cost grows with the target width. An empty
+                        // text measures 0 at any size, so it is not grown.
+                        while (txtsize.Width < maxwidth && wi.m_sText.Length > 0)
                         {
                             fnt = new Font(sfontname, fntsize, fntstyle);
                             txtsize = gText.MeasureString(wi.m_sText, fnt);
                             fntsize++;
                             fnt.Dispose();
                         }
-                        // fntsize was incremented after the last measurement, so this font is one
-                        // point larger than the one that produced txtsize. The background and
-                        // border rectangles use txtsize, and the drawn text can run slightly past
-                        // them.
-                        fnt = new Font(sfontname, fntsize, fntstyle);
+                        // fntsize was incremented after the last measurement, so the font is made
+                        // one point smaller: the one that produced txtsize, which the background
+                        // and border rectangles use (1 if nothing was measured).
+                        fnt = new Font(sfontname, Math.Max(1, fntsize - 1), fntstyle);
                         drawWidth = txtsize.Width;
                         drawHeight = txtsize.Height;
                         px = 0;
@@ -400,11 +402,11 @@ namespace ScreenCamera
                                 if (wi.m_rotation_angle > 0)
                                 {
                                     // The pivot x here is bmp.Width / 2 as an integer. In the
-                                    // reverse step the offset is added, not subtracted, so the two
-                                    // translations do not cancel out exactly.
+                                    // reverse step the offset is subtracted, so the two
+                                    // translations cancel out.
                                     gText.TranslateTransform(bmp.Width / 2 + (float)wi.m_X_Offset, bmp.Height / 2f);
                                     gText.RotateTransform(wi.m_rotation_angle);
-                                    gText.TranslateTransform(-(float)(bmp.Width / 2) + wi.m_X_Offset, -(float)bmp.Height / 2);
+                                    gText.TranslateTransform(-(float)(bmp.Width / 2) - wi.m_X_Offset, -(float)bmp.Height / 2);
                                 }
                                 break;
                             case WatermarkPosition.WIP0:
@@ -524,16 +526,16 @@ namespace ScreenCamera
                         // drawn last so that it covers the centre of the stroke.
                         if (wi.m_b_Text_Stroke)
                         {
-                            // A new brush is created for each of these draws and is never disposed
-                            // here.
-                            gText.DrawString(wi.m_sText, fnt, new SolidBrush(Color.FromArgb(nTransparency, wi.m_color_Text_Stroke)),
+                            SolidBrush sStroke = new SolidBrush(Color.FromArgb(nTransparency, wi.m_color_Text_Stroke));
+                            gText.DrawString(wi.m_sText, fnt, sStroke,
                                 (int)px - 1, (int)py);
-                            gText.DrawString(wi.m_sText, fnt, new SolidBrush(Color.FromArgb(nTransparency, wi.m_color_Text_Stroke)),
+                            gText.DrawString(wi.m_sText, fnt, sStroke,
                                 (int)px + 1, (int)py);
-                            gText.DrawString(wi.m_sText, fnt, new SolidBrush(Color.FromArgb(nTransparency, wi.m_color_Text_Stroke)),
+                            gText.DrawString(wi.m_sText, fnt, sStroke,
                                 (int)px, (int)py - 1);
-                            gText.DrawString(wi.m_sText, fnt, new SolidBrush(Color.FromArgb(nTransparency, wi.m_color_Text_Stroke)),
+                            gText.DrawString(wi.m_sText, fnt, sStroke,
                                 (int)px, (int)py + 1);
+                            sStroke.Dispose();
                         }
                         SolidBrush ss = new SolidBrush(Color.FromArgb(nTransparency, wi.m_color_Text_Face));
                         gText.DrawString(wi.m_sText, fnt, ss, (int)px, (int)py);
@@ -568,7 +570,9 @@ namespace ScreenCamera
                     case WatermarkType.WTImage:
                         Graphics gImage = Graphics.FromImage(bmp);
                         gImage.SmoothingMode = SmoothingMode.AntiAlias;
-                        Image img = Bitmap.FromFile(wi.m_sImagePath);
+                        Image img;
+                        try { img = Bitmap.FromFile(wi.m_sImagePath); }
+                        catch { gImage.Dispose(); break; }
                         float fratio = (float)img.Width / (float)img.Height;
                         int iwidth = wi.m_Size * bmp.Width / 100;
                         imgWidth = img.Width;            // Image Width
@@ -646,14 +650,14 @@ namespace ScreenCamera
                         int fntsize = 1;
                         int maxwidth = (wi.m_Size * bmp.Width / 100);
                         SizeF txtsize = new SizeF(0, 0);
-                        while (txtsize.Width < maxwidth)
+                        while (txtsize.Width < maxwidth && wi.m_sText.Length > 0)
                         {
                             fnt = new Font(sfontname, fntsize, fntstyle);
                             txtsize = gText.MeasureString(wi.m_sText, fnt);
                             fntsize++;
                             fnt.Dispose();
                         }
-                        fnt = new Font(sfontname, fntsize, fntstyle);
+                        fnt = new Font(sfontname, Math.Max(1, fntsize - 1), fntstyle);
                         drawWidth = txtsize.Width;
                         drawHeight = txtsize.Height;
                         px = 0;
@@ -667,7 +671,7 @@ namespace ScreenCamera
                                 {
                                     gText.TranslateTransform(bmp.Width / 2 + (float)wi.m_X_Offset, bmp.Height / 2f);
                                     gText.RotateTransform(wi.m_rotation_angle);
-                                    gText.TranslateTransform(-(float)(bmp.Width / 2) + wi.m_X_Offset, -(float)bmp.Height / 2);
+                                    gText.TranslateTransform(-(float)(bmp.Width / 2) - wi.m_X_Offset, -(float)bmp.Height / 2);
                                 }
                                 break;
                             case WatermarkPosition.WIP0:
@@ -774,14 +778,16 @@ namespace ScreenCamera
                         }
                         if (wi.m_b_Text_Stroke)
                         {
-                            gText.DrawString(wi.m_sText, fnt, new SolidBrush(Color.FromArgb(nTransparency, wi.m_color_Text_Stroke)),
+                            SolidBrush sStroke = new SolidBrush(Color.FromArgb(nTransparency, wi.m_color_Text_Stroke));
+                            gText.DrawString(wi.m_sText, fnt, sStroke,
                                 (int)px - 1, (int)py);
-                            gText.DrawString(wi.m_sText, fnt, new SolidBrush(Color.FromArgb(nTransparency, wi.m_color_Text_Stroke)),
+                            gText.DrawString(wi.m_sText, fnt, sStroke,
                                 (int)px + 1, (int)py);
-                            gText.DrawString(wi.m_sText, fnt, new SolidBrush(Color.FromArgb(nTransparency, wi.m_color_Text_Stroke)),
+                            gText.DrawString(wi.m_sText, fnt, sStroke,
                                 (int)px, (int)py - 1);
-                            gText.DrawString(wi.m_sText, fnt, new SolidBrush(Color.FromArgb(nTransparency, wi.m_color_Text_Stroke)),
+                            gText.DrawString(wi.m_sText, fnt, sStroke,
                                 (int)px, (int)py + 1);
+                            sStroke.Dispose();
                         }
                         SolidBrush ss = new SolidBrush(Color.FromArgb(nTransparency, wi.m_color_Text_Face));
                         gText.DrawString(wi.m_sText, fnt, ss, (int)px, (int)py);

@@ -15,7 +15,7 @@ namespace ScreenCamera
             // already filled in.
             openFileDialog1.FileName = "";
 
-            openFileDialog1.Filter = "Image files (*.jpg;*.png;*.bmp;*.gif;*.tiff)|*.jpg;*.png;*.bmp;*.gif|jpg (*.jpg)|*.jpg|png (*.png)|*.png|bmp (*.bmp)|*.bmp|gif (*.gif)|*.gif|tiff (*.tiff)|*.tiff";
+            openFileDialog1.Filter = "Image files (*.jpg;*.png;*.bmp;*.gif;*.tiff)|*.jpg;*.png;*.bmp;*.gif;*.tiff|jpg (*.jpg)|*.jpg|png (*.png)|*.png|bmp (*.bmp)|*.bmp|gif (*.gif)|*.gif|tiff (*.tiff)|*.tiff";
             openFileDialog1.Multiselect = false;
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
@@ -24,7 +24,8 @@ namespace ScreenCamera
 
 
                 // The second argument asks GDI+ to apply the colour management embedded in the
-                // file.
+                // file. The previous preview is released with its file.
+                if (pictureBox3.Image != null) pictureBox3.Image.Dispose();
                 pictureBox3.Image = Image.FromFile(s, true);
 
                 ((WatermarkItem)(WatermarkList[iCurrentWatermarkIndex])).m_sImagePath = s;
@@ -108,12 +109,14 @@ namespace ScreenCamera
 
 
                             // An empty path means no image has been chosen yet for this layer, so
-                            // the preview is cleared.
+                            // the preview is cleared. The previous preview is released with its file.
+                            if (pictureBox3.Image != null) pictureBox3.Image.Dispose();
                             if (item2.m_sImagePath.Length > 0)
                             {
                                 // Image.FromFile keeps the file open for as long as the image is
-                                // alive.
-                                pictureBox3.Image = Image.FromFile(item2.m_sImagePath);
+                                // alive. A file moved or deleted since leaves the preview empty.
+                                try { pictureBox3.Image = Image.FromFile(item2.m_sImagePath); }
+                                catch { pictureBox3.Image = null; }
                             }
                             else
                             {
@@ -307,6 +310,7 @@ namespace ScreenCamera
             f1.ShowDialog();
 
             sNewLayerName = f1.sLayerName;
+            f1.Dispose();
 
             // 0 marks an image layer for the step that builds the layer after this timer.
             itypenewwatermark = 0; // image watermark

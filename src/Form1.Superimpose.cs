@@ -398,9 +398,12 @@ namespace ScreenCamera
                                 {
                                     case WatermarkType.WTImage:
                                         // The image file is loaded from disk on every frame and
-                                        // disposed after it is drawn. A missing or unreadable path
-                                        // throws out of Superimpose.
-                                        Image newImage = Image.FromFile(watermarkitem.m_sImagePath);
+                                        // disposed after it is drawn. A file that is missing or
+                                        // unreadable (moved or deleted since it was chosen) skips
+                                        // the layer in this frame.
+                                        Image newImage;
+                                        try { newImage = Image.FromFile(watermarkitem.m_sImagePath); }
+                                        catch { break; }
                                         float ratio = (float)newImage.Width / (float)newImage.Height;
                                         // m_Size is a percentage of the output width. The product
                                         // is computed before dividing, so 20 on a 1280-wide frame
@@ -528,14 +531,15 @@ namespace ScreenCamera
                                         
                                         // The font grows one em step at a time from 1 until the
                                         // measured text is at least m_Size percent of the frame
-                                        // width wide. If m_Size is 0, the loop does not run, and
-                                        // the size stays 0x0.
+                                        // width wide. If m_Size is 0 or the text is empty (its
+                                        // width is 0 at any size), the loop does not run, and the
+                                        // size stays 0x0.
                                         int emSize = 1;
                                         int max_width_to_paint_pix2 = watermarkitem.m_Size * bmpVideoMixed.Width/100;
                                         SizeF size = new SizeF(0, 0);
                                         // The loop cost grows with the target width, and it runs
                                         // for every text watermark on every frame.
-                                        while (size.Width < max_width_to_paint_pix2)
+                                        while (size.Width < max_width_to_paint_pix2 && watermarkitem.m_sText.Length > 0)
                                         {
                                             Font font = new System.Drawing.Font(WatermarkText, emSize, fontStyle);
 
@@ -544,13 +548,13 @@ namespace ScreenCamera
                                             font.Dispose();
                                         }
                                         // emSize has already been incremented after the last
-                                        // measurement, so this font is one step larger than the
-                                        // one whose size sets the box below.
-                                        Font fontSettingSize = new System.Drawing.Font(WatermarkText, emSize, fontStyle);
+                                        // measurement, so the font is made one step smaller: the
+                                        // one whose size sets the box below (1 if none was).
+                                        Font fontSettingSize = new System.Drawing.Font(WatermarkText, Math.Max(1, emSize - 1), fontStyle);
 
 
                                         // The background, border and anchoring all use the
-                                        // measured box, not the size of the final font.
+                                        // box measured with the final font.
                                         width_painted = size.Width;
                                         height_painted = size.Height;
                                         pos_X = 0;
@@ -568,13 +572,12 @@ namespace ScreenCamera
                                                 if (watermarkitem.m_rotation_angle > 0)
                                                 {
 
-                                                    // The first translate adds m_X_Offset, and the
-                                                    // reverse translate adds it again instead of
-                                                    // subtracting it, so the two moves do not cancel on
-                                                    // X.
+                                                    // The first translate adds m_X_Offset and the
+                                                    // reverse translate subtracts it, so the two moves
+                                                    // cancel on X.
                                                     G.TranslateTransform((float)(bmpVideoMixed.Width / 2) + ((float)watermarkitem.m_X_Offset), (float)bmpVideoMixed.Height / 2);
                                                     G.RotateTransform((float)watermarkitem.m_rotation_angle);
-                                                    G.TranslateTransform(-(float)(bmpVideoMixed.Width / 2) + watermarkitem.m_X_Offset, -(float)bmpVideoMixed.Height / 2);
+                                                    G.TranslateTransform(-(float)(bmpVideoMixed.Width / 2) - watermarkitem.m_X_Offset, -(float)bmpVideoMixed.Height / 2);
                                                 }
                                                 break;
                                             case WatermarkPosition.WIP0:
@@ -730,18 +733,17 @@ namespace ScreenCamera
                                         // outline.
                                         if (watermarkitem.m_b_Text_Stroke)
                                         {
+                                            SolidBrush brushStroke = new SolidBrush(Color.FromArgb(transparency_local_animated,
+                                                        watermarkitem.m_color_Text_Stroke));
                                             G.DrawString(watermarkitem.m_sText, fontSettingSize,
-                                                    new SolidBrush(Color.FromArgb(transparency_local_animated,
-                                                        watermarkitem.m_color_Text_Stroke)), (int)pos_X - 1, (int)pos_Y);
+                                                    brushStroke, (int)pos_X - 1, (int)pos_Y);
                                             G.DrawString(watermarkitem.m_sText, fontSettingSize,
-                                                    new SolidBrush(Color.FromArgb(transparency_local_animated,
-                                                        watermarkitem.m_color_Text_Stroke)), (int)pos_X + 1, (int)pos_Y);
+                                                    brushStroke, (int)pos_X + 1, (int)pos_Y);
                                             G.DrawString(watermarkitem.m_sText, fontSettingSize,
-                                                    new SolidBrush(Color.FromArgb(transparency_local_animated,
-                                                        watermarkitem.m_color_Text_Stroke)), (int)pos_X, (int)pos_Y - 1);
+                                                    brushStroke, (int)pos_X, (int)pos_Y - 1);
                                             G.DrawString(watermarkitem.m_sText, fontSettingSize,
-                                                    new SolidBrush(Color.FromArgb(transparency_local_animated,
-                                                        watermarkitem.m_color_Text_Stroke)), (int)pos_X, (int)pos_Y + 1);
+                                                    brushStroke, (int)pos_X, (int)pos_Y + 1);
+                                            brushStroke.Dispose();
                                         }
 
                                         // The face is drawn last and at the unshifted position, so
@@ -793,11 +795,12 @@ namespace ScreenCamera
             G.Dispose();
         }
         /// <summary>
-        /// Returns a size with the photo's aspect ratio whose long side is stepped in units of 10
-        /// px until it reaches the host's matching side. Landscape photos (ratio &gt;= 1) are
-        /// matched on width and portrait photos on height, and the other side is derived from the
-        /// ratio. For example, a 1920x1080 photo in a 1280x720 host is reduced 64 times to 1280
-        /// wide, and 1280 / 1.777 gives 720 high.
+        /// Returns a size with the photo's aspect ratio whose width or height is stepped in units
+        /// of 10 px until it reaches the host's matching side. Photos at least as wide as the host
+        /// for their height are matched on width and the others on height, and the other side is
+        /// derived from the ratio. For example, a 1920x1080 photo in a 1280x720 host is reduced 64
+        /// times to 1280 wide, and 1280 / 1.777 gives 720 high; an 800x600 photo grows to 720 high
+        /// and 960 wide.
         /// </summary>
         private System.Drawing.Size Return_Best_Size_for_Photo_Inside_Area(System.Drawing.Size sizehostframe, System.Drawing.Size sizephoto)
         {
@@ -810,9 +813,9 @@ namespace ScreenCamera
 
             // The ratio is taken in float, so a 4:3 photo gives 1.333 and not 1.
             float scaleratio = photowidth / photoheight;
-            if (scaleratio >= 1.0f)
+            if (scaleratio >= (float)sizehostframe.Width / sizehostframe.Height)
             {
-                //case width bigger thant height
+                //case photo wider than the host
                 if (sizephoto.Width > sizehostframe.Width)
                 {
                     //case when width to find is smaller than bitmap to host inside
@@ -836,9 +839,7 @@ namespace ScreenCamera
                     //case when height to find is bigger than the bitmap to host
                     System.Drawing.Size sizephoto_out = sizephoto;
                     // Growing stops at the first width that is >= the host, so it can overshoot by
-                    // up to 9 px. For example, 805 goes to 1285. Only the width is compared here:
-                    // an 800x600 photo in a 1280x720 host becomes 1280x960, which is taller than
-                    // the host.
+                    // up to 9 px. For example, 805 goes to 1285.
                     while ((sizephoto_out.Width) < sizehostframe.Width)
                     {
                         sizephoto_out.Width += 10;
@@ -850,13 +851,13 @@ namespace ScreenCamera
             }
             else
             {
-                //case heigt bigger than width
+                //case photo taller than the host
 
                 if (sizephoto.Height > sizehostframe.Height)
                 {
                     //case when height to find is smaller than the bitmap to host inside
                     System.Drawing.Size sizephoto_out = sizephoto;
-                    // The portrait branch mirrors the landscape one on height. It stops at the
+                    // This branch mirrors the one above on height. It stops at the
                     // first height that is <= the host.
                     while (sizephoto_out.Height > (sizehostframe.Height))
                     {
@@ -991,8 +992,8 @@ namespace ScreenCamera
 
             int X_to_paint_image_inside = 0;
             int Y_to_paint_image_inside = 0;
-            // The offsets centre the fitted image. For example, a 1280x960 fit on a 1280x720
-            // output gives Y = -120, which trims 120 px from the top and from the bottom.
+            // The offsets centre the fitted image. For example, a 960x720 fit on a 1280x720
+            // output gives X = 160, which leaves 160 px bars at the left and at the right.
             X_to_paint_image_inside = (arrayScreenCameraResolutions[i_index_closest_resolution].X - img_new.Width) / 2;
             Y_to_paint_image_inside = (arrayScreenCameraResolutions[i_index_closest_resolution].Y - img_new.Height) / 2;
             G.DrawImage(img_new, new Point(X_to_paint_image_inside, Y_to_paint_image_inside));

@@ -63,6 +63,7 @@ namespace ScreenCamera
         private void Choose(string file)
         {
             spicture = file;
+            if (picBox.Image != null) picBox.Image.Dispose();
             picBox.Image = Image.FromFile(file, true);
             bok = true;
             Close();

@@ -112,6 +112,10 @@ namespace ScreenCamera.Tests
                 main.Get<Button>("button1").PerformClick();
                 Assert.Equal("HELLO", text.m_sText);
                 Assert.Equal("HELLO", main.Get<TextBox>("textBox2").Text);
+                // An empty text is drawn as nothing, and the frames go on.
+                Answer<FormEnterTextForWatermark>(f => { Find<TextBox>(f, "textBox1").Text = ""; Find<Button>(f, "buttonOK").PerformClick(); });
+                main.Get<Button>("button1").PerformClick();
+                Assert.Equal("", text.m_sText);
                 // The image drawn after the turned text still fills its corner.
                 MainWindow.Pump(300);
                 Assert.True(Frame(main, Corner));

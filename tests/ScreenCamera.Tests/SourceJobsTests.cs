@@ -173,6 +173,8 @@ namespace ScreenCamera.Tests
                 main.Get<ToolStripButton>("toolStripButton10").PerformClick();
                 tabs.SelectedIndex = 0;
                 Assert.True(MainWindow.WaitFor(() => Frames(main, 1)[0] == 0));
+                // A 4:3 image in a 16:9 frame fits on its height, with bars at the sides.
+                Assert.Equal(new Size(960, 720), main.Call("Return_Best_Size_for_Photo_Inside_Area", new Size(1280, 720), new Size(800, 600)));
             }
         }
 
