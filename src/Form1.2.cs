@@ -82,7 +82,11 @@ namespace ScreenCamera
 
                 i_start = i + 1;
             }
-            comboBoxWebcamResolutions.SelectedIndex = 0;
+            // A source that reports no resolutions leaves the list empty, with nothing to select.
+            if (comboBoxWebcamResolutions.Items.Count > 0)
+            {
+                comboBoxWebcamResolutions.SelectedIndex = 0;
+            }
 
             return;
         }
@@ -650,7 +654,7 @@ namespace ScreenCamera
         {
             openFileDialog1.Multiselect = true;
             openFileDialog1.FileName = "";
-            openFileDialog1.Filter = "Image files (*.jpg;*.png;*.bmp;*.gif;*.tiff)|*.jpg;*.png;*.bmp;*.gif|jpg (*.jpg)|*.jpg|png (*.png)|*.png|bmp (*.bmp)|*.bmp|gif (*.gif)|*.gif|tiff (*.tiff)|*.tiff";
+            openFileDialog1.Filter = "Image files (*.jpg;*.png;*.bmp;*.gif;*.tiff)|*.jpg;*.png;*.bmp;*.gif;*.tiff|jpg (*.jpg)|*.jpg|png (*.png)|*.png|bmp (*.bmp)|*.bmp|gif (*.gif)|*.gif|tiff (*.tiff)|*.tiff";
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 imageListView1.Items.AddRange(openFileDialog1.FileNames);
@@ -1346,8 +1350,7 @@ namespace ScreenCamera
             // paused
             if (recorderStatus == RecordingStatus.pyPaused)
             {
-                Record_Resume();
-                return true;
+                return Record_Resume();
             }
 
             // idle
@@ -1380,7 +1383,8 @@ namespace ScreenCamera
                 Properties.Settings.Default.s_Videos_Folder, sMomentWithSeconds);
             if (bCondition == false)
             {
-                // failed
+                // failed: the tab disabled above is given back, as nothing records
+                Enable_MainUI_Tabs_On_Recording_Status_Change(true);
                 MessageBox.Show(serrorFailedToRecord);
                 return bCondition;
             }
@@ -1408,10 +1412,14 @@ namespace ScreenCamera
             return bCondition;
         }
 
-        private void Record_Resume()
+        private bool Record_Resume()
         {
-            // start to record
-            ResumeGraphMP4();
+            // start to record; if the graph fails to resume, the recording stays paused
+            if (!ResumeGraphMP4())
+            {
+                MessageBox.Show(serror);
+                return false;
+            }
 
             // enable cronometer
             timerCronometer.Enabled = true;
@@ -1424,7 +1432,7 @@ namespace ScreenCamera
 
             recorderStatus = RecordingStatus.pyRecording;
 
-            return;
+            return true;
         }
 
         private void toolStripButton5_Click(object sender, EventArgs e)

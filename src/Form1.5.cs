@@ -55,6 +55,7 @@ namespace ScreenCamera
                     {
                         capture.Dispose();
                         g.Dispose();
+                        bmpVideoMixed.Dispose();
                         bCaptureScreenFrame = false;
                         timerMixVideoAndPassToDriver.Enabled = true;
                         return;
@@ -62,12 +63,13 @@ namespace ScreenCamera
 
 
                     // The cursor is drawn centred on the mouse position as a 32x32 image.
-                    // MousePosition is in virtual-screen coordinates and is not offset by the
-                    // monitor's origin.
+                    // MousePosition is in virtual-screen coordinates, so the monitor's origin is
+                    // taken off it.
                     if (Settings.Default.bScreenCaptureIncluseMouseCursor == true)
                     {
                         //Draw MOUSE CURSOR on Screen Capture
-                        g.DrawImage(Resources.cursor, Control.MousePosition.X - 16, Control.MousePosition.Y - 16, 32, 32);
+                        g.DrawImage(Resources.cursor, Control.MousePosition.X - Screen.AllScreens.ElementAt(Settings.Default.i_index_monitor_being_captured).Bounds.X - 16,
+                        Control.MousePosition.Y - Screen.AllScreens.ElementAt(Settings.Default.i_index_monitor_being_captured).Bounds.Y - 16, 32, 32);
                     }
 
                     Rectangle cloneRect = new Rectangle(0, 0, Screen.AllScreens.ElementAt(Settings.Default.i_index_monitor_being_captured).Bounds.Width, Screen.AllScreens.ElementAt(Settings.Default.i_index_monitor_being_captured).Bounds.Height);
@@ -81,7 +83,12 @@ namespace ScreenCamera
                     bmpScreenCapture = bmpScreenCapturedPlusMouseCursor;
 
                     // A separate copy is kept so that the ticks without a new capture have
-                    // something to show after bmpScreenCapture is disposed.
+                    // something to show after bmpScreenCapture is disposed; the copy it replaces
+                    // is disposed first.
+                    if (bmpScreenCaptureLast != null)
+                    {
+                        bmpScreenCaptureLast.Dispose();
+                    }
                     bmpScreenCaptureLast = CloneImage(bmpScreenCapturedPlusMouseCursor);
 
                     // The old preview image is disposed before it is replaced so that its GDI
@@ -161,11 +168,18 @@ namespace ScreenCamera
             if ((Settings.Default.bincludeslideshow == true) && (List_Images_Slideshow.Count > 0))
             {
                 // The file is loaded on every tick and disposed right after it is drawn into
-                // bmpSlideshowMatrix, so the file stays locked only briefly.
-                Image SlideshowBmp = Image.FromFile(List_Images_Slideshow.ElementAt(i_current_index_image_slideshow));
-                SlideshowSuperimpose(SlideshowBmp);
-                SlideshowBmp.Dispose();
-                bmpSlideshow = CloneImage(bmpSlideshowMatrix);
+                // bmpSlideshowMatrix, so the file stays locked only briefly. A file that was
+                // deleted or cannot be read leaves the slideshow out of this frame.
+                try
+                {
+                    Image SlideshowBmp = Image.FromFile(List_Images_Slideshow.ElementAt(i_current_index_image_slideshow));
+                    SlideshowSuperimpose(SlideshowBmp);
+                    SlideshowBmp.Dispose();
+                    bmpSlideshow = CloneImage(bmpSlideshowMatrix);
+                }
+                catch
+                {
+                }
             }
 
 
@@ -178,6 +192,12 @@ namespace ScreenCamera
                 {
                     if (bCaptureMovieFrame == true)
                     {
+                        // The cached frame is replaced below, by the new frame or by null.
+                        if (bmpMovieLast != null)
+                        {
+                            bmpMovieLast.Dispose();
+                        }
+
                         string standCaptureMoviefn;
                         standCaptureMoviefn = List_Movie_Captured_Images.ElementAt(0);
 

@@ -156,6 +156,10 @@ namespace ScreenCamera
             blackBrush.Dispose();
             graph.Dispose();
 
+            if (pbDriverVideoOnWebcamTab.Image != null)
+            {
+                pbDriverVideoOnWebcamTab.Image.Dispose();
+            }
             pbDriverVideoOnWebcamTab.Image = bmpBitmap;
         }
 

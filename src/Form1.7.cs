@@ -353,19 +353,32 @@ namespace ScreenCamera
 			timerBringLoatingToolbarToFrontStep1.Enabled = false;
 			// The codes 0 slideshow, 1 FPS, 2 movie and 3 webcam must match the values set by
 			// button20-23 and the switch in Step2.
+			// A toolbar closed before this tick has left its field null and is skipped.
 			switch (itypefloatingtoolbartobringtofront)
 			{
 			case 0:
-				frmSlideshowSecondsIntervalToolbar.TopMost = true;
+				if (frmSlideshowSecondsIntervalToolbar != null)
+				{
+					frmSlideshowSecondsIntervalToolbar.TopMost = true;
+				}
 				break;
 			case 1:
-				frmScreenCaptureFPSToolbar.TopMost = true;
+				if (frmScreenCaptureFPSToolbar != null)
+				{
+					frmScreenCaptureFPSToolbar.TopMost = true;
+				}
 				break;
 			case 2:
-				frmMovieToolbar.TopMost = true;
+				if (frmMovieToolbar != null)
+				{
+					frmMovieToolbar.TopMost = true;
+				}
 				break;
 			case 3:
-				frmWebcamToolbar.TopMost = true;
+				if (frmWebcamToolbar != null)
+				{
+					frmWebcamToolbar.TopMost = true;
+				}
 				break;
 			}
 			timerBringLoatingToolbarToFrontStep2.Enabled = true;
@@ -600,9 +613,9 @@ namespace ScreenCamera
 
 		private void contentsToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			// The help file is resolved against the process working directory, not appPath. For an
-			// unlisted language, the bare directory path is passed on.
-			string currentDirectory = Directory.GetCurrentDirectory();
+			// The help file is resolved against the program's folder, appPath. For an unlisted
+			// language, the bare directory path is passed on.
+			string currentDirectory = appPath;
 			switch (Properties.Settings.Default.sLanguage)
 			{
 			case "english":

@@ -23,11 +23,10 @@ namespace ScreenCamera
         private void SetLang()
         {
             string t_LanguageToUse = Properties.Settings.Default.sLanguage;
-            // The path is built from the current working directory rather than the executable's
-            // folder, so lang.ini is only found when the process starts in the folder that holds
-            // it.
+            // The path is built from the program's folder, so lang.ini is found whatever the
+            // working folder the process starts in.
             IniFile LanguageIni
-                = new IniFile(Directory.GetCurrentDirectory() + @"\lang.ini");
+                = new IniFile(appPath + @"\lang.ini");
 
             // sremove and sremoveall are kept in fields rather than put on a control, so text
             // built later can use them. They share keys with toolStripButton7 and
@@ -1137,6 +1136,7 @@ namespace ScreenCamera
             {
                 FormExplainThatClosingToolbarGoesBackToMainUI frm = new FormExplainThatClosingToolbarGoesBackToMainUI();
                 frm.ShowDialog();
+                frm.Dispose();
             }
 
             tabControl1.SelectedIndex = 0;

@@ -40,6 +40,10 @@ namespace ScreenCamera.Tests
                 main.Get<ComboBox>("comboBoxScreenCaptureFPS").SelectedIndex = 4;
                 Assert.Equal(200, main.Get<Timer>("timerCaptureScreen").Interval);
                 Assert.True(WaitFor(() => Count(main, Color.Empty) == 0));
+                // The copy kept between captures is disposed when the next capture replaces it.
+                Bitmap kept = main.Get<Bitmap>("bmpScreenCaptureLast");
+                Assert.True(WaitFor(() => main.Get<Bitmap>("bmpScreenCaptureLast") != kept));
+                Assert.Throws<ArgumentException>(() => kept.Width);
                 main.Get<CheckBox>("checkBoxScreen").Checked = false;
                 Assert.False(main.Get<Timer>("timerCaptureScreen").Enabled);
                 Assert.True(WaitFor(() => Count(main, Color.Empty) == 80 * 60));

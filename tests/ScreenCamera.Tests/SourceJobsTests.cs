@@ -70,6 +70,10 @@ namespace ScreenCamera.Tests
                 Assert.Empty(main.Get<ComboBox>("comboBoxVideoSource").Items);
                 Assert.All(new[] { "checkBoxWebcam", "button21", "buttonCameraProperties", "btnDisconnectWebcam" }, c => Assert.False(main.Get<Control>(c).Enabled));
                 Assert.DoesNotContain("Render_Webcam", main.DriverLog);
+                // A source that reports no resolutions leaves the resolution list empty.
+                main.Get<ComboBox>("comboBoxVideoSource").Items.Add("USB Camera");
+                main.Get<ComboBox>("comboBoxVideoSource").SelectedIndex = 0;
+                Assert.Empty(main.Get<ComboBox>("comboBoxWebcamResolutions").Items);
             }
         }
 
@@ -87,6 +91,10 @@ namespace ScreenCamera.Tests
                 Assert.True(MainWindow.WaitFor(() => Color.FromArgb(Frames(main, 1)[0]).A == 255));
                 // Between two grabs the mix shows the last grabbed frame again.
                 Assert.All(Frames(main, 8), c => Assert.Equal(255, Color.FromArgb(c).A));
+                // The frame kept for that is disposed when the next grab replaces it.
+                Bitmap kept = main.Get<Bitmap>("bmpMovieLast");
+                Assert.True(MainWindow.WaitFor(() => main.Get<Bitmap>("bmpMovieLast") != kept));
+                Assert.Throws<ArgumentException>(() => kept.Width);
 
                 main.Get<Button>("buttonPause").PerformClick();
                 long paused = clock.Position;
@@ -159,6 +167,9 @@ namespace ScreenCamera.Tests
                 // Ticked on its own tab, the timers alone show the images still in the view.
                 main.Get<CheckBox>("checkBoxSlideshow").Checked = true;
                 Assert.True(MainWindow.WaitFor(() => kept.Contains(Frames(main, 1)[0])));
+                // Images deleted from the disk are left out, and the frames go on.
+                foreach (ImageListViewItem item in view.Items) File.Delete(item.FileName);
+                Assert.True(MainWindow.WaitFor(() => Frames(main, 1)[0] == 0));
                 tabs.SelectedIndex = 0;
                 // Each next image is a random one of the list.
                 Assert.Equal(new[] { 0, 1 }, Enumerable.Range(0, 40).Select(i =>

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Windows.Forms;
 using Xunit;
 
 namespace ScreenCamera.Tests
@@ -10,12 +11,16 @@ namespace ScreenCamera.Tests
         public void CaptionsComeFromTheShippedLangIni()
         {
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
-            // As SetLang builds the path: working directory, a backslash, lang.ini.
+            // As SetLang builds the path: the program's folder (here also the working directory), a backslash, lang.ini.
             IniFile ini = new IniFile(Directory.GetCurrentDirectory() + @"\lang.ini");
             Assert.Equal("Remove", ini.IniReadValue("english", "IDD_TMP_000069"));
             Assert.Equal("Record", ini.IniReadValue("ENGLISH", "idd_dialogrecquality_idc_static6"));
             Assert.Equal("", ini.IniReadValue("english", "NO_SUCH_KEY"));
             Assert.Equal("", ini.IniReadValue("klingon", "IDD_TMP_000069"));
+            // Started in another working folder, the window still finds the program's lang.ini.
+            using (MainWindow main = new MainWindow(s => Directory.SetCurrentDirectory(Path.GetTempPath())))
+                Assert.Equal("Screen", main.Get<CheckBox>("checkBoxScreen").Text);
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
         }
 
         [Fact]
