@@ -359,9 +359,9 @@ namespace ScreenCamera
 		private void SetLang()
 		{
 			string sLangID = Settings.Default.sLanguage;
-			// lang.ini is read from the current working directory, which need not be the
-			// executable's folder. Entries come from the section named by sLanguage.
-			IniFile ini = new IniFile(Directory.GetCurrentDirectory() + "\\lang.ini");
+			// lang.ini is read from the executable's folder, whatever the working directory.
+			// Entries come from the section named by sLanguage.
+			IniFile ini = new IniFile(Path.GetDirectoryName(typeof(FormDrawToolbarDettached).Assembly.Location) + "\\lang.ini");
 			string sLangText = ini.IniReadValue(sLangID, "IDD_TMP_000029");
 			this.Text = sLangText;
 			sLangText = ini.IniReadValue(sLangID, "IDD_TMP_000020");
@@ -579,9 +579,11 @@ namespace ScreenCamera
 			// Disabled first so each timer acts only once per session.
 			this.timerHideUIBeforeDrawing.Enabled = false;
 			// ShowDialog blocks until the freeze form closes. The form is kept in a field because
-			// timerHideUIAfterDrawing_Tick reads its results after it has closed.
+			// timerHideUIAfterDrawing_Tick reads its results after it has closed; they are plain
+			// fields, so the form is disposed at once.
 			this.frmFreezeScreenAndDrawOver = new FormFreezeScreenAndDrawOver();
 			this.frmFreezeScreenAndDrawOver.ShowDialog();
+			this.frmFreezeScreenAndDrawOver.Dispose();
 			this.bDrawOver = false;
 			FormDrawToolbarDettached.SendMessage((IntPtr)this.hWndMainUI, 273, 65298, 0);
 			// The unit is recorded on a later tick, after the main window has been told to show

@@ -200,6 +200,7 @@ namespace ScreenCamera
                 else
                 {
                     popupmenuSources.Items[3].BackColor = Color.White;
+                    toolStripButton14.Visible = false;
                     toolStripMenuItem14.Enabled = false;
                 }
             }
@@ -371,6 +372,7 @@ namespace ScreenCamera
                     toolStripButton10.Visible = true;
                     toolStripButton1.Visible = false;
                     toolStripButton12.Visible = false;
+                    toolStripButton14.Visible = false;
                 }
                 else
                 {
@@ -406,6 +408,7 @@ namespace ScreenCamera
                         frmSlideshowSecondsIntervalToolbar.Close();
                     }
                     popupmenuSources.Items[3].BackColor = Color.White;
+                    toolStripButton14.Visible = false;
                 }
             }
             else if (e.ClickedItem.Text == scolor)
@@ -508,13 +511,13 @@ namespace ScreenCamera
         }
 
         /// <summary>
-        /// lang.ini is resolved against the current working directory, not the executable's folder.
+        /// lang.ini is resolved against the executable's folder, whatever the working directory.
         /// Every text comes from the section named by sLanguage.
         /// </summary>
         private void SetLang()
         {
             string sLang = Properties.Settings.Default.sLanguage;
-            IniFile iniFile = new IniFile(System.IO.Directory.GetCurrentDirectory() + "\\lang.ini");
+            IniFile iniFile = new IniFile(System.IO.Path.GetDirectoryName(typeof(FormToolbar).Assembly.Location) + "\\lang.ini");
             string stemp;
 
             stemp = iniFile.IniReadValue(sLang, "IDD_CHROMACAM_DIALOG_IDC_STATICTAB01");
@@ -825,8 +828,7 @@ namespace ScreenCamera
         {
             if (recorderStatus == RecordingStatus.pyPaused)
             {
-                Record_Resume();
-                return true;
+                return Record_Resume();
             }
             else if (recorderStatus != RecordingStatus.pyIdle)
             {
@@ -881,14 +883,14 @@ namespace ScreenCamera
         }
 
         /// <summary>
-        /// Ticks once a second and adds to the setting without saving it. TimeSpan.Hours drops
-        /// whole days, so 3725 s shows "01:02:05" and 90061 s shows "01:01:01".
+        /// Ticks once a second and adds to the setting without saving it. The hours are the whole
+        /// hours of the total, so 3725 s shows "01:02:05" and 90061 s shows "25:01:01".
         /// </summary>
         private void timerCronometer_Tick(object sender, EventArgs e)
         {
             Properties.Settings.Default.l_Seconds_of_Recording++;
             TimeSpan t = TimeSpan.FromSeconds(Properties.Settings.Default.l_Seconds_of_Recording);
-            string s = String.Format("{0:D2}:{1:D2}:{2:D2}", t.Hours, t.Minutes, t.Seconds);
+            string s = String.Format("{0:D2}:{1:D2}:{2:D2}", (int)t.TotalHours, t.Minutes, t.Seconds);
 
             toolStripTextBox1.Text = s;
             if (notifyIcon1.Visible == true)
@@ -899,9 +901,13 @@ namespace ScreenCamera
             }
         }
 
-        private void Record_Resume()
+        private bool Record_Resume()
         {
-            ResumeGraphMP4();
+            if (ResumeGraphMP4() == false)
+            {
+                MessageBox.Show(serror);
+                return false;
+            }
             timerCronometer.Enabled = true;
             toolStripButton3.Enabled = false;
             btnRecord.Enabled = false;
@@ -909,6 +915,7 @@ namespace ScreenCamera
             btnPause.Enabled = true;
             btnStop.Enabled = true;
             recorderStatus = RecordingStatus.pyRecording;
+            return true;
         }
 
         private void btnRecord_Click(object sender, EventArgs e)
@@ -1262,6 +1269,14 @@ namespace ScreenCamera
             if (frmMovieToolbar != null)
             {
                 frmMovieToolbar.Show();
+            }
+            if (frmScreenCaptureFPSToolbar != null)
+            {
+                frmScreenCaptureFPSToolbar.Show();
+            }
+            if (frmSlideshowSecondsIntervalToolbar != null)
+            {
+                frmSlideshowSecondsIntervalToolbar.Show();
             }
             notifyIcon1.Visible = false;
             SendMessage(new System.IntPtr(hWndMainUI), WM_COMMAND, WM_COMMAND_STOPPINGRECORDANDHIDE, 0);

@@ -22,10 +22,12 @@ namespace ScreenCamera
             if (args.Length == 0) return; 
             string argString = args[0];
             parsePos = argString.IndexOf("L=");
-            // If any key is missing, Main returns before the window opens.
+            // If any key is missing, or L, T, V or O has no ';' after its value, Main returns
+            // before the window opens.
             if(parsePos < 0)  return;
             parsePos = parsePos + 2;
             endPos = argString.IndexOf(";", parsePos);
+            if (endPos < 0) return;
             substr = argString.Substring(parsePos, endPos - parsePos);
             replace = substr.Replace("#", " ");
             string s0 = replace.ToLower();
@@ -34,6 +36,7 @@ namespace ScreenCamera
             if (parsePos < 0) return;
             parsePos = parsePos + 2;
             endPos = argString.IndexOf(";", parsePos);
+            if (endPos < 0) return;
             substr = argString.Substring(parsePos, endPos - parsePos);
             replace = substr.Replace("#", " ");
             Properties.Settings.Default.AppTitleBar = replace;
@@ -41,6 +44,7 @@ namespace ScreenCamera
             if (parsePos < 0) return;
             parsePos = parsePos + 2;
             endPos = argString.IndexOf(";", parsePos);
+            if (endPos < 0) return;
             substr = argString.Substring(parsePos, endPos - parsePos);
             replace = substr.Replace("#", " ");
             Properties.Settings.Default.AppVersion = replace;
@@ -48,6 +52,7 @@ namespace ScreenCamera
             if (parsePos < 0) return;
             parsePos = parsePos + 2;
             endPos = argString.IndexOf(";", parsePos);
+            if (endPos < 0) return;
             substr = argString.Substring(parsePos, endPos - parsePos);
             replace = substr.Replace("#", " ");
             Properties.Settings.Default.s_Order_URL = replace;
