@@ -18,124 +18,98 @@ namespace ScreenCamera
 		private void timerOpenOverlayProfileIniFile_Tick(object sender, EventArgs e)
 		{
 			timerOpenOverlayProfileIniFile.Enabled = false;
-			int num = 0;
-			int num2 = 0;
-			string arg = "";
-			string text = "";
+			int i_image_counter = 0;
+			int i_text_counter = 0;
+			string sSection = "";
 			// Sections are read as text0, text1, ... until a section has no m_sName. Reading stops
 			// at the first gap, so if text1 is missing, text2 is never read.
 			while (true)
 			{
-				arg = string.Format("text{0}", num2);
+				sSection = string.Format("text{0}", i_text_counter);
 				WatermarkItem watermarkItem = new WatermarkItem();
 				watermarkItem.m_type = WatermarkType.WTText;
-				watermarkItem.m_sName = (text = READ_VALUE(arg, "m_sName", sfileinitoopenofoverlayprofile, "-1"));
+				watermarkItem.m_sName = READ_VALUE(sSection, "m_sName", sfileinitoopenofoverlayprofile, "-1");
 				// "-1" is both the missing-key default and the end marker, so an overlay whose
 				// name is literally "-1" also ends the loop.
-				if (text == "-1")
+				if (watermarkItem.m_sName == "-1")
 				{
 					break;
 				}
-				watermarkItem.m_sText = (text = READ_VALUE(arg, "m_sText", sfileinitoopenofoverlayprofile, "-1"));
+				watermarkItem.m_sText = READ_VALUE(sSection, "m_sText", sfileinitoopenofoverlayprofile, "-1");
 				// A missing key yields "-1". Flags then compare false, and the int fields below
 				// become -1.
-				text = READ_VALUE(arg, "m_b_Text_Bold", sfileinitoopenofoverlayprofile, "-1");
-				watermarkItem.m_b_Text_Bold = (text == "True");
-				text = READ_VALUE(arg, "m_b_Text_Italic", sfileinitoopenofoverlayprofile, "-1");
-				watermarkItem.m_b_Text_Italic = (text == "True");
-				text = READ_VALUE(arg, "m_b_Text_Underline", sfileinitoopenofoverlayprofile, "-1");
-				watermarkItem.m_b_Text_Underline = (text == "True");
-				text = READ_VALUE(arg, "m_b_Text_Strikeout", sfileinitoopenofoverlayprofile, "-1");
-				watermarkItem.m_b_Text_Strikeout = (text == "True");
-				text = READ_VALUE(arg, "m_b_Text_Background", sfileinitoopenofoverlayprofile, "-1");
-				watermarkItem.m_b_Text_Background = (text == "True");
-				text = READ_VALUE(arg, "m_b_Text_Stroke", sfileinitoopenofoverlayprofile, "-1");
-				watermarkItem.m_b_Text_Stroke = (text == "True");
-				text = READ_VALUE(arg, "m_b_Text_Border", sfileinitoopenofoverlayprofile, "-1");
-				watermarkItem.m_b_Text_Border = (text == "True");
-				text = READ_VALUE(arg, "m_color_Text_Face", sfileinitoopenofoverlayprofile, "-1");
-				watermarkItem.m_color_Text_Face = ColorFromString(text);
-				text = READ_VALUE(arg, "m_color_Text_Background", sfileinitoopenofoverlayprofile, "-1");
-				watermarkItem.m_color_Text_Background = ColorFromString(text);
-				text = READ_VALUE(arg, "m_color_Text_Stroke", sfileinitoopenofoverlayprofile, "-1");
-				watermarkItem.m_color_Text_Stroke = ColorFromString(text);
-				text = READ_VALUE(arg, "m_color_Text_Border", sfileinitoopenofoverlayprofile, "-1");
-				watermarkItem.m_color_Text_Border = ColorFromString(text);
-				text = READ_VALUE(arg, "m_font_index", sfileinitoopenofoverlayprofile, "-1");
-				watermarkItem.m_font_index = int.Parse(text);
-				text = READ_VALUE(arg, "m_rotation_angle", sfileinitoopenofoverlayprofile, "-1");
-				watermarkItem.m_rotation_angle = int.Parse(text);
-				text = READ_VALUE(arg, "m_Position", sfileinitoopenofoverlayprofile, "-1");
-				watermarkItem.m_Position = (WatermarkPosition)int.Parse(text);
-				text = READ_VALUE(arg, "m_X_Offset", sfileinitoopenofoverlayprofile, "-1");
-				watermarkItem.m_X_Offset = int.Parse(text);
-				text = READ_VALUE(arg, "m_Y_Offset", sfileinitoopenofoverlayprofile, "-1");
-				watermarkItem.m_Y_Offset = int.Parse(text);
-				text = READ_VALUE(arg, "m_Size", sfileinitoopenofoverlayprofile, "-1");
-				watermarkItem.m_Size = int.Parse(text);
-				text = READ_VALUE(arg, "m_Transparency", sfileinitoopenofoverlayprofile, "-1");
-				watermarkItem.m_Transparency = int.Parse(text);
-				text = READ_VALUE(arg, "I_Width_Percent", sfileinitoopenofoverlayprofile, "-1");
-				watermarkItem.I_Width_Percent = int.Parse(text);
+				watermarkItem.m_b_Text_Bold = READ_VALUE(sSection, "m_b_Text_Bold", sfileinitoopenofoverlayprofile, "-1") == "True";
+				watermarkItem.m_b_Text_Italic = READ_VALUE(sSection, "m_b_Text_Italic", sfileinitoopenofoverlayprofile, "-1") == "True";
+				watermarkItem.m_b_Text_Underline = READ_VALUE(sSection, "m_b_Text_Underline", sfileinitoopenofoverlayprofile, "-1") == "True";
+				watermarkItem.m_b_Text_Strikeout = READ_VALUE(sSection, "m_b_Text_Strikeout", sfileinitoopenofoverlayprofile, "-1") == "True";
+				watermarkItem.m_b_Text_Background = READ_VALUE(sSection, "m_b_Text_Background", sfileinitoopenofoverlayprofile, "-1") == "True";
+				watermarkItem.m_b_Text_Stroke = READ_VALUE(sSection, "m_b_Text_Stroke", sfileinitoopenofoverlayprofile, "-1") == "True";
+				watermarkItem.m_b_Text_Border = READ_VALUE(sSection, "m_b_Text_Border", sfileinitoopenofoverlayprofile, "-1") == "True";
+				watermarkItem.m_color_Text_Face = ColorFromString(READ_VALUE(sSection, "m_color_Text_Face", sfileinitoopenofoverlayprofile, "-1"));
+				watermarkItem.m_color_Text_Background = ColorFromString(READ_VALUE(sSection, "m_color_Text_Background", sfileinitoopenofoverlayprofile, "-1"));
+				watermarkItem.m_color_Text_Stroke = ColorFromString(READ_VALUE(sSection, "m_color_Text_Stroke", sfileinitoopenofoverlayprofile, "-1"));
+				watermarkItem.m_color_Text_Border = ColorFromString(READ_VALUE(sSection, "m_color_Text_Border", sfileinitoopenofoverlayprofile, "-1"));
+				watermarkItem.m_font_index = int.Parse(READ_VALUE(sSection, "m_font_index", sfileinitoopenofoverlayprofile, "-1"));
+				watermarkItem.m_rotation_angle = int.Parse(READ_VALUE(sSection, "m_rotation_angle", sfileinitoopenofoverlayprofile, "-1"));
+				watermarkItem.m_Position = (WatermarkPosition)int.Parse(READ_VALUE(sSection, "m_Position", sfileinitoopenofoverlayprofile, "-1"));
+				watermarkItem.m_X_Offset = int.Parse(READ_VALUE(sSection, "m_X_Offset", sfileinitoopenofoverlayprofile, "-1"));
+				watermarkItem.m_Y_Offset = int.Parse(READ_VALUE(sSection, "m_Y_Offset", sfileinitoopenofoverlayprofile, "-1"));
+				watermarkItem.m_Size = int.Parse(READ_VALUE(sSection, "m_Size", sfileinitoopenofoverlayprofile, "-1"));
+				watermarkItem.m_Transparency = int.Parse(READ_VALUE(sSection, "m_Transparency", sfileinitoopenofoverlayprofile, "-1"));
+				watermarkItem.I_Width_Percent = int.Parse(READ_VALUE(sSection, "I_Width_Percent", sfileinitoopenofoverlayprofile, "-1"));
 				// Items are appended to the existing WatermarkList, which is not cleared here. All
 				// text items end up ahead of all image items.
 				WatermarkList.Add(watermarkItem);
-				num2++;
+				i_text_counter++;
 			}
 			// Image sections follow the same image0, image1, ... scheme and the same "-1" end
 			// marker as text sections.
 			while (true)
 			{
-				arg = string.Format("image{0}", num);
-				WatermarkItem watermarkItem2 = new WatermarkItem();
-				watermarkItem2.m_type = WatermarkType.WTImage;
-				watermarkItem2.m_sName = (text = READ_VALUE(arg, "m_sName", sfileinitoopenofoverlayprofile, "-1"));
-				if (text == "-1")
+				sSection = string.Format("image{0}", i_image_counter);
+				WatermarkItem watermarkItem = new WatermarkItem();
+				watermarkItem.m_type = WatermarkType.WTImage;
+				watermarkItem.m_sName = READ_VALUE(sSection, "m_sName", sfileinitoopenofoverlayprofile, "-1");
+				if (watermarkItem.m_sName == "-1")
 				{
 					break;
 				}
-				watermarkItem2.m_sImagePath = (text = READ_VALUE(arg, "m_sImagePath", sfileinitoopenofoverlayprofile, "-1"));
+				watermarkItem.m_sImagePath = READ_VALUE(sSection, "m_sImagePath", sfileinitoopenofoverlayprofile, "-1");
 				// A missing image file is replaced by the placeholder picture for the UI language.
 				// For a language not listed below, the path stays as the bare appPath folder.
-				if (!File.Exists(watermarkItem2.m_sImagePath))
+				if (!File.Exists(watermarkItem.m_sImagePath))
 				{
-					watermarkItem2.m_sImagePath = appPath;
+					watermarkItem.m_sImagePath = appPath;
 					switch (Properties.Settings.Default.sLanguage)
 					{
 					case "english":
-						watermarkItem2.m_sImagePath += "\\SelectImage.png";
+						watermarkItem.m_sImagePath += "\\SelectImage.png";
 						break;
 					case "portuguese":
-						watermarkItem2.m_sImagePath += "\\SelectImage-pt.png";
+						watermarkItem.m_sImagePath += "\\SelectImage-pt.png";
 						break;
 					case "italian":
-						watermarkItem2.m_sImagePath += "\\SelectImage-it.png";
+						watermarkItem.m_sImagePath += "\\SelectImage-it.png";
 						break;
 					case "french":
-						watermarkItem2.m_sImagePath += "\\SelectImage-fr.png";
+						watermarkItem.m_sImagePath += "\\SelectImage-fr.png";
 						break;
 					case "spanish":
-						watermarkItem2.m_sImagePath += "\\SelectImage-sp.png";
+						watermarkItem.m_sImagePath += "\\SelectImage-sp.png";
 						break;
 					case "german":
-						watermarkItem2.m_sImagePath += "\\SelectImage-de.png";
+						watermarkItem.m_sImagePath += "\\SelectImage-de.png";
 						break;
 					}
 				}
-				text = READ_VALUE(arg, "m_Position", sfileinitoopenofoverlayprofile, "-1");
-				watermarkItem2.m_Position = (WatermarkPosition)int.Parse(text);
-				text = READ_VALUE(arg, "m_X_Offset", sfileinitoopenofoverlayprofile, "-1");
-				watermarkItem2.m_X_Offset = int.Parse(text);
-				text = READ_VALUE(arg, "m_Y_Offset", sfileinitoopenofoverlayprofile, "-1");
-				watermarkItem2.m_Y_Offset = int.Parse(text);
-				text = READ_VALUE(arg, "m_Size", sfileinitoopenofoverlayprofile, "-1");
-				watermarkItem2.m_Size = int.Parse(text);
-				text = READ_VALUE(arg, "m_Transparency", sfileinitoopenofoverlayprofile, "-1");
-				watermarkItem2.m_Transparency = int.Parse(text);
-				text = READ_VALUE(arg, "I_Width_Percent", sfileinitoopenofoverlayprofile, "-1");
-				watermarkItem2.I_Width_Percent = int.Parse(text);
-				WatermarkList.Add(watermarkItem2);
-				num++;
+				watermarkItem.m_Position = (WatermarkPosition)int.Parse(READ_VALUE(sSection, "m_Position", sfileinitoopenofoverlayprofile, "-1"));
+				watermarkItem.m_X_Offset = int.Parse(READ_VALUE(sSection, "m_X_Offset", sfileinitoopenofoverlayprofile, "-1"));
+				watermarkItem.m_Y_Offset = int.Parse(READ_VALUE(sSection, "m_Y_Offset", sfileinitoopenofoverlayprofile, "-1"));
+				watermarkItem.m_Size = int.Parse(READ_VALUE(sSection, "m_Size", sfileinitoopenofoverlayprofile, "-1"));
+				watermarkItem.m_Transparency = int.Parse(READ_VALUE(sSection, "m_Transparency", sfileinitoopenofoverlayprofile, "-1"));
+				watermarkItem.I_Width_Percent = int.Parse(READ_VALUE(sSection, "I_Width_Percent", sfileinitoopenofoverlayprofile, "-1"));
+				WatermarkList.Add(watermarkItem);
+				i_image_counter++;
 			}
 			RefreshWatermarkLayerList();
 			if (WatermarkList.Count > 0)
@@ -249,18 +223,16 @@ namespace ScreenCamera
 		private void button24_Click(object sender, EventArgs e)
 		{
 			// SendMessage handles the command on this window synchronously before returning.
-			SendMessage(new IntPtr((long)Handle), WM_COMMAND, WM_COMMAND_SHOW_DRAW_TOOLBAR, 0);
+			SendMessage(Handle, WM_COMMAND, WM_COMMAND_SHOW_DRAW_TOOLBAR, 0);
 		}
 
 		private void comboBoxScreenCaptureFPS_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			Properties.Settings.Default.iScreenCaptureFPS = int.Parse(comboBoxScreenCaptureFPS.Text);
 			Properties.Settings.Default.Save();
-			float num = Properties.Settings.Default.iScreenCaptureFPS;
 			// The interval is truncated to whole milliseconds, for example 30 FPS gives 1000/30 =
 			// 33 ms.
-			int interval = (int)(1000f / num);
-			timerCaptureScreen.Interval = interval;
+			timerCaptureScreen.Interval = (int)(1000f / Properties.Settings.Default.iScreenCaptureFPS);
 		}
 
 		private void checkBoxWebcamInvertH_CheckedChanged(object sender, EventArgs e)
@@ -483,7 +455,7 @@ namespace ScreenCamera
 		{
 			// ResizeEnd is not raised on maximize or restore, so leaving the maximized state
 			// schedules the reconnect through a timer instead.
-			if (base.WindowState != FormWindowState.Maximized)
+			if (WindowState != FormWindowState.Maximized)
 			{
 				if (bMaximized)
 				{
@@ -493,8 +465,8 @@ namespace ScreenCamera
 			}
 			// All sizes derive from the form size with fixed margins. For example, a 1000x700 form
 			// gives a 1000x540 tab control and a 480-pixel-high preview.
-			tabControl1.Width = base.Width;
-			tabControl1.Height = base.Height - 160;
+			tabControl1.Width = Width;
+			tabControl1.Height = Height - 160;
 			groupBox6.Left = tabControl1.Width - groupBox6.Width - 60;
 			groupBox6.Top = tabControl1.Height - groupBox6.Height - 40;
 			panel3.Left = groupBox6.Left;
@@ -507,13 +479,9 @@ namespace ScreenCamera
 			pbDriverVideoOnWebcamTab.Width = tabControl1.Width - panel6.Width - 90;
 			pbDriverVideoOnWebcamTab.Height = tabControl1.Height - 54;
 			panel7.Left = tabControl1.Width - panel7.Width - 40;
-			// num and num2 are the free area beside panel7, and panelRight is centred in it.
-			int num = tabControl1.Width - panel7.Width - 90;
-			int num2 = tabControl1.Height - 54;
-			int left = num / 2 - panelRight.Width / 2;
-			panelRight.Left = left;
-			int top = num2 / 2 - panelRight.Height / 2;
-			panelRight.Top = top;
+			// panelRight is centred in the free area beside panel7.
+			panelRight.Left = (tabControl1.Width - panel7.Width - 90) / 2 - panelRight.Width / 2;
+			panelRight.Top = (tabControl1.Height - 54) / 2 - panelRight.Height / 2;
 			panel7.Top = panelRight.Top;
 			panel8.Left = tabControl1.Width - panel8.Width - 40;
 			panelImageListView.Width = tabControl1.Width - panel8.Width - 40 - 20;
@@ -523,19 +491,11 @@ namespace ScreenCamera
 			panel11.Top = tabControl1.Height - panel11.Height - 30;
 			panel10.Top = tabControl1.Height - panel10.Height - 30;
 			// The 240 margin leaves room for listView2. The centring reuses panelRight's size.
-			int num3 = tabControl1.Width - listView2.Width - 240;
-			num2 = tabControl1.Height - 54;
-			left = num3 / 2 - panelRight.Width / 2;
-			tabControl2.Left = left;
-			top = num2 / 2 - panelRight.Height / 2;
-			tabControl2.Top = top;
-			listView2.Top = top;
-			int num4 = tabControl1.Width;
-			num2 = tabControl1.Height - 54;
-			left = num4 / 2 - panel9.Width / 2;
-			panel9.Left = left;
-			top = num2 / 2 - panel9.Height / 2;
-			panel9.Top = top;
+			tabControl2.Left = (tabControl1.Width - listView2.Width - 240) / 2 - panelRight.Width / 2;
+			tabControl2.Top = (tabControl1.Height - 54) / 2 - panelRight.Height / 2;
+			listView2.Top = tabControl2.Top;
+			panel9.Left = tabControl1.Width / 2 - panel9.Width / 2;
+			panel9.Top = (tabControl1.Height - 54) / 2 - panel9.Height / 2;
 		}
 
 		private void toolStripButton13_Click(object sender, EventArgs e)
@@ -594,15 +554,14 @@ namespace ScreenCamera
 		private void comboBoxHotkeyTakePicture_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			// Index 0 maps to "A", index 1 to "B", and so on (index + 65).
-			string b = char.ConvertFromUtf32(comboBoxHotkeyTakePicture.SelectedIndex + 65);
-			if (b == Properties.Settings.Default.HotkeyRecord || b == Properties.Settings.Default.HotkeyPause || b == Properties.Settings.Default.HotkeyStop || b == Properties.Settings.Default.HotkeyRecordAndHide)
+			string sKeyChosen = char.ConvertFromUtf32(comboBoxHotkeyTakePicture.SelectedIndex + 65);
+			if (sKeyChosen == Properties.Settings.Default.HotkeyRecord || sKeyChosen == Properties.Settings.Default.HotkeyPause || sKeyChosen == Properties.Settings.Default.HotkeyStop || sKeyChosen == Properties.Settings.Default.HotkeyRecordAndHide)
 			{
 				MessageBox.Show(serrorHotkeyAlreadyUsed);
 				// Restoring the old index re-raises this handler, but that key is not one of the
 				// four checked above, so the nested call only saves the unchanged value and the
 				// recursion stops. The char code maps back to an index: 'C' is 67, so index 2.
-				int index = Properties.Settings.Default.HotkeyTakePicture[0];
-				comboBoxHotkeyTakePicture.SelectedIndex = index - 65;
+				comboBoxHotkeyTakePicture.SelectedIndex = Properties.Settings.Default.HotkeyTakePicture[0] - 65;
 			}
 			else
 			{
@@ -615,29 +574,29 @@ namespace ScreenCamera
 		{
 			// The help file is resolved against the program's folder, appPath. For an unlisted
 			// language, the bare directory path is passed on.
-			string currentDirectory = appPath;
+			string sHelpFile = appPath;
 			switch (Properties.Settings.Default.sLanguage)
 			{
 			case "english":
-				currentDirectory += "\\Help.CHM";
+				sHelpFile += "\\Help.CHM";
 				break;
 			case "portuguese":
-				currentDirectory += "\\Help-pt.CHM";
+				sHelpFile += "\\Help-pt.CHM";
 				break;
 			case "italian":
-				currentDirectory += "\\Help-it.CHM";
+				sHelpFile += "\\Help-it.CHM";
 				break;
 			case "french":
-				currentDirectory += "\\Help-fr.CHM";
+				sHelpFile += "\\Help-fr.CHM";
 				break;
 			case "spanish":
-				currentDirectory += "\\Help-sp.CHM";
+				sHelpFile += "\\Help-sp.CHM";
 				break;
 			case "german":
-				currentDirectory += "\\Help-de.CHM";
+				sHelpFile += "\\Help-de.CHM";
 				break;
 			}
-			Help.ShowHelp(this, currentDirectory);
+			Help.ShowHelp(this, sHelpFile);
 		}
 
 		private void checkBoxOpenVideosFolderAfterRecording_CheckedChanged(object sender, EventArgs e)
@@ -681,9 +640,7 @@ namespace ScreenCamera
 		{
 			timerTurnTimerScreenCaptureOnOnStartup.Enabled = false;
 			// Applies the saved FPS the same way as the combo box handler before capture starts.
-			float num = Properties.Settings.Default.iScreenCaptureFPS;
-			int interval = (int)(1000f / num);
-			timerCaptureScreen.Interval = interval;
+			timerCaptureScreen.Interval = (int)(1000f / Properties.Settings.Default.iScreenCaptureFPS);
 			timerCaptureScreen.Enabled = true;
 		}
 
@@ -765,8 +722,7 @@ namespace ScreenCamera
 
 		private void button2_MouseEnter(object sender, EventArgs e)
 		{
-			string text = sremove;
-			toolTip1.Show(text, button2);
+			toolTip1.Show(sremove, button2);
 		}
 
 		private void button2_MouseLeave(object sender, EventArgs e)
@@ -776,8 +732,7 @@ namespace ScreenCamera
 
 		private void button4_MouseEnter(object sender, EventArgs e)
 		{
-			string text = sremoveall;
-			toolTip1.Show(text, button4);
+			toolTip1.Show(sremoveall, button4);
 		}
 
 		private void button4_MouseLeave(object sender, EventArgs e)
