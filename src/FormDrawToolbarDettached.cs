@@ -107,8 +107,7 @@ namespace ScreenCamera
 
 		private Bitmap CloneImage(Bitmap src)
 		{
-			Bitmap clonedBmp = new Bitmap(src);
-			return clonedBmp;
+			return new Bitmap(src);
 		}
 
 
@@ -128,9 +127,9 @@ namespace ScreenCamera
 			// With no units the result is a blank overlay of the same size.
 			if (this.List_Drawing_Units.Count == 0)
 			{
-				Bitmap bmp = new Bitmap(Enumerable.ElementAt<Screen>(Screen.AllScreens, Settings.Default.i_index_monitor_being_captured).Bounds.Width, Enumerable.ElementAt<Screen>(Screen.AllScreens, Settings.Default.i_index_monitor_being_captured).Bounds.Height);
+				Bitmap bmp = new Bitmap(Screen.AllScreens.ElementAt(Settings.Default.i_index_monitor_being_captured).Bounds.Width, Screen.AllScreens.ElementAt(Settings.Default.i_index_monitor_being_captured).Bounds.Height);
 				Graphics screenGraphics = Graphics.FromImage(bmp);
-				Rectangle fillRect = new Rectangle(0, 0, Enumerable.ElementAt<Screen>(Screen.AllScreens, Settings.Default.i_index_monitor_being_captured).Bounds.Width, Enumerable.ElementAt<Screen>(Screen.AllScreens, Settings.Default.i_index_monitor_being_captured).Bounds.Height);
+				Rectangle fillRect = new Rectangle(0, 0, Screen.AllScreens.ElementAt(Settings.Default.i_index_monitor_being_captured).Bounds.Width, Screen.AllScreens.ElementAt(Settings.Default.i_index_monitor_being_captured).Bounds.Height);
 				SolidBrush brush = new SolidBrush(Color.Transparent);
 				screenGraphics.FillRectangle(brush, fillRect);
 				brush.Dispose();
@@ -139,9 +138,9 @@ namespace ScreenCamera
 			}
 			// new Bitmap(width, height) is 32bpp ARGB, so any pixel that no unit paints stays
 			// transparent.
-			Bitmap bitmap = new Bitmap(Enumerable.ElementAt<Screen>(Screen.AllScreens, Settings.Default.i_index_monitor_being_captured).Bounds.Width, Enumerable.ElementAt<Screen>(Screen.AllScreens, Settings.Default.i_index_monitor_being_captured).Bounds.Height);
+			Bitmap bitmap = new Bitmap(Screen.AllScreens.ElementAt(Settings.Default.i_index_monitor_being_captured).Bounds.Width, Screen.AllScreens.ElementAt(Settings.Default.i_index_monitor_being_captured).Bounds.Height);
 			Graphics pGr = Graphics.FromImage(bitmap);
-			Rectangle rect = new Rectangle(0, 0, Enumerable.ElementAt<Screen>(Screen.AllScreens, Settings.Default.i_index_monitor_being_captured).Bounds.Width, Enumerable.ElementAt<Screen>(Screen.AllScreens, Settings.Default.i_index_monitor_being_captured).Bounds.Height);
+			Rectangle rect = new Rectangle(0, 0, Screen.AllScreens.ElementAt(Settings.Default.i_index_monitor_being_captured).Bounds.Width, Screen.AllScreens.ElementAt(Settings.Default.i_index_monitor_being_captured).Bounds.Height);
 			SolidBrush b = new SolidBrush(Color.Transparent);
 			pGr.FillRectangle(b, rect);
 			b.Dispose();
@@ -149,7 +148,7 @@ namespace ScreenCamera
 			// one where they overlap.
 			for (int i = 0; i < this.List_Drawing_Units.Count; i++)
 			{
-				Drawing_Unit drawing_Unit = Enumerable.ElementAt<Drawing_Unit>(this.List_Drawing_Units, i);
+				Drawing_Unit drawing_Unit = this.List_Drawing_Units.ElementAt(i);
 				switch (drawing_Unit.type)
 				{
 				case 0:
@@ -157,7 +156,7 @@ namespace ScreenCamera
 					// Pen width is (index + 1) * 4 pixels, so index 0 gives 4 and index 5 gives
 					// 24. The same rule is used for rectangles, ellipses and lines.
 					int thickness = (drawing_Unit.pencil_i_thickness_pen_index + 1) * 4;
-					Pen pencil_pen = new Pen(drawing_Unit.pencil_pen_color, (float)thickness);
+					Pen pencil_pen = new Pen(drawing_Unit.pencil_pen_color, thickness);
 					// A pencil stroke with two or fewer points is not drawn at all.
 					if (drawing_Unit.List_Points.Count > 2)
 					{
@@ -169,24 +168,24 @@ namespace ScreenCamera
 				}
 				case 1:
 				{
-					int thickness2 = (drawing_Unit.rect_i_thickness_pen_index + 1) * 4;
-					Pen rect_pen = new Pen(drawing_Unit.rect_pen_color, (float)thickness2);
+					int thickness = (drawing_Unit.rect_i_thickness_pen_index + 1) * 4;
+					Pen rect_pen = new Pen(drawing_Unit.rect_pen_color, thickness);
 					pGr.DrawRectangle(rect_pen, drawing_Unit.rect_selectX, drawing_Unit.rect_selectY, drawing_Unit.rect_selectWidth, drawing_Unit.rect_selectHeight);
 					rect_pen.Dispose();
 					continue;
 				}
 				case 2:
 				{
-					int thickness3 = (drawing_Unit.ellipse_i_thickness_pen_index + 1) * 4;
-					Pen ellipse_pen = new Pen(drawing_Unit.ellipse_pen_color, (float)thickness3);
+					int thickness = (drawing_Unit.ellipse_i_thickness_pen_index + 1) * 4;
+					Pen ellipse_pen = new Pen(drawing_Unit.ellipse_pen_color, thickness);
 					pGr.DrawEllipse(ellipse_pen, drawing_Unit.ellipse_selectX, drawing_Unit.ellipse_selectY, drawing_Unit.ellipse_selectWidth, drawing_Unit.ellipse_selectHeight);
 					ellipse_pen.Dispose();
 					continue;
 				}
 				case 3:
 				{
-					int thickness4 = (drawing_Unit.line_i_thickness_pen_index + 1) * 4;
-					Pen line_pen = new Pen(drawing_Unit.line_pen_color, (float)thickness4);
+					int thickness = (drawing_Unit.line_i_thickness_pen_index + 1) * 4;
+					Pen line_pen = new Pen(drawing_Unit.line_pen_color, thickness);
 					pGr.DrawLine(line_pen, drawing_Unit.line_selectX, drawing_Unit.line_selectY, drawing_Unit.line_endX, drawing_Unit.line_endY);
 					line_pen.Dispose();
 					continue;
@@ -204,7 +203,7 @@ namespace ScreenCamera
 				SolidBrush textbrush = new SolidBrush(pen_color);
 				FontStyle styleText = FontStyle.Regular;
 				// The stored font size is tripled, so a stored size of 12 is drawn at 36.
-				Font fontText = new Font(drawing_Unit.text_font_name, (float)(drawing_Unit.text_font_size * 3), styleText);
+				Font fontText = new Font(drawing_Unit.text_font_name, drawing_Unit.text_font_size * 3, styleText);
 				StringFormat stringformatText = new StringFormat();
 				// Alignment 0, 1 and 2 map to Near, Center and Far. Any other value keeps the
 				// StringFormat default of Near.
@@ -220,7 +219,7 @@ namespace ScreenCamera
 					stringformatText.Alignment = StringAlignment.Far;
 					break;
 				}
-				pGr.DrawString(str, fontText, textbrush, (float)drawing_Unit.text_selectX, (float)drawing_Unit.text_selectY, stringformatText);
+				pGr.DrawString(str, fontText, textbrush, drawing_Unit.text_selectX, drawing_Unit.text_selectY, stringformatText);
 				stringformatText.Dispose();
 				fontText.Dispose();
 				textbrush.Dispose();
@@ -261,16 +260,15 @@ namespace ScreenCamera
 		{
 			Color Nepomocne_Scr_Color = this.ColorFromString(Settings.Default.color_Draw);
 			this.colorDialog1.Color = Nepomocne_Scr_Color;
-			bool flag = this.colorDialog1.ShowDialog() == DialogResult.OK;
-			if (flag)
+			if (this.colorDialog1.ShowDialog() == DialogResult.OK)
 			{
 				// The colour is rebuilt from its components so that ToString writes the R=, G=, B=
 				// form that ColorFromString reads back, even when the dialog returns a named
 				// colour.
-				Color Nepomocne_Scr_Color2 = Color.FromArgb((int)this.colorDialog1.Color.R, (int)this.colorDialog1.Color.G, (int)this.colorDialog1.Color.B);
-				Settings.Default.color_Draw = Nepomocne_Scr_Color2.ToString();
+				Nepomocne_Scr_Color = Color.FromArgb(this.colorDialog1.Color.R, this.colorDialog1.Color.G, this.colorDialog1.Color.B);
+				Settings.Default.color_Draw = Nepomocne_Scr_Color.ToString();
 				Settings.Default.Save();
-				this.toolStripButton14.BackColor = Nepomocne_Scr_Color2;
+				this.toolStripButton14.BackColor = Nepomocne_Scr_Color;
 			}
 		}
 
@@ -492,25 +490,22 @@ namespace ScreenCamera
 
 		/// <summary>
 		/// Starts one drawing session with the current tool. Messages go to the window in
-		/// hWndMainUI, which must be set before this runs. 273 is WM_COMMAND, and the three command
-		/// IDs match the constants above.
+		/// hWndMainUI, which must be set before this runs.
 		/// </summary>
 		private void toolStripButton16_Click(object sender, EventArgs e)
 		{
 			Settings.Default.bincludedrawing = true;
 			Settings.Default.Save();
-			FormDrawToolbarDettached.SendMessage((IntPtr)this.hWndMainUI, 273, 65305, 0);
-			bool flag = Settings.Default.i_current_draw_tool == 4;
-			if (flag)
+			SendMessage((IntPtr)this.hWndMainUI, WM_COMMAND, WM_COMMAND_BRING_TO_FRONT_DRAWINGS, 0);
+			if (Settings.Default.i_current_draw_tool == 4)
 			{
 				FormEnterTextForDrawing frmETXT = new FormEnterTextForDrawing();
 				frmETXT.sTextEntered = Settings.Default.sDrawingText;
 				frmETXT.ShowDialog();
-				bool flag2 = !frmETXT.bok;
 				// Cancelling the text dialog returns before the minimize command, so no drawing
 				// session starts. The bincludedrawing setting and the bring-to-front message sent
 				// earlier still stand.
-				if (flag2)
+				if (!frmETXT.bok)
 				{
 					return;
 				}
@@ -520,8 +515,7 @@ namespace ScreenCamera
 				Settings.Default.iDrawingTextAligment = frmETXT.iAlignment;
 				Settings.Default.Save();
 			}
-			bool flag3 = !Settings.Default.bShowedHowToDrawOverFrozenScreen;
-			if (flag3)
+			if (!Settings.Default.bShowedHowToDrawOverFrozenScreen)
 			{
 				new FormExplainHowToDrawOverFrozenScreen
 				{
@@ -530,7 +524,7 @@ namespace ScreenCamera
 			}
 			// The main window is told to minimize here. The freeze form is opened by the timer on
 			// a later tick rather than in this handler.
-			FormDrawToolbarDettached.SendMessage((IntPtr)this.hWndMainUI, 273, 65297, 0);
+			SendMessage((IntPtr)this.hWndMainUI, WM_COMMAND, WM_COMMAND_MINIMIZE_FOR_DRAWING, 0);
 			this.timerHideUIBeforeDrawing.Enabled = true;
 		}
 
@@ -538,8 +532,7 @@ namespace ScreenCamera
 		{
 			// Pinning sets TopMost on a later tick through timerSetTopMost, while unpinning takes
 			// effect at once. The button colour shows the pinned state.
-			bool flag = !this.TopMost;
-			if (flag)
+			if (!this.TopMost)
 			{
 				this.toolStripButton1.BackColor = Color.LightGreen;
 				this.timerSetTopMost.Enabled = true;
@@ -562,7 +555,7 @@ namespace ScreenCamera
 		{
 			// Closing only hides the form. The instance and its stored units survive, and the same
 			// toolbar can be shown again.
-			base.Hide();
+			this.Hide();
 			e.Cancel = true;
 		}
 
@@ -585,7 +578,7 @@ namespace ScreenCamera
 			this.frmFreezeScreenAndDrawOver.ShowDialog();
 			this.frmFreezeScreenAndDrawOver.Dispose();
 			this.bDrawOver = false;
-			FormDrawToolbarDettached.SendMessage((IntPtr)this.hWndMainUI, 273, 65298, 0);
+			SendMessage((IntPtr)this.hWndMainUI, WM_COMMAND, WM_COMMAND_SHOW_AFTER_FOR_DRAWING, 0);
 			// The unit is recorded on a later tick, after the main window has been told to show
 			// again.
 			this.timerHideUIAfterDrawing.Enabled = true;
@@ -638,8 +631,7 @@ namespace ScreenCamera
 
 		protected override void Dispose(bool disposing)
 		{
-			bool flag = disposing && this.components != null;
-			if (flag)
+			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
 			}
@@ -676,7 +668,7 @@ namespace ScreenCamera
 			this.timerSetTopMost = new Timer(this.components);
 			this.toolStripDraw.SuspendLayout();
 			this.contextMenuDrawTools.SuspendLayout();
-			base.SuspendLayout();
+			this.SuspendLayout();
 			this.toolStripDraw.BackColor = Color.AliceBlue;
 			this.toolStripDraw.BackgroundImageLayout = ImageLayout.Stretch;
 			this.toolStripDraw.Dock = DockStyle.None;
@@ -834,26 +826,26 @@ namespace ScreenCamera
 			this.timerHideUIBeforeDrawing.Tick += new EventHandler(this.timerHideUIBeforeDrawing_Tick);
 			this.timerHideUIAfterDrawing.Tick += new EventHandler(this.timerHideUIAfterDrawing_Tick);
 			this.timerSetTopMost.Tick += new EventHandler(this.timerSetTopMost_Tick);
-			base.AutoScaleDimensions = new SizeF(8f, 16f);
-			base.AutoScaleMode = AutoScaleMode.Font;
+			this.AutoScaleDimensions = new SizeF(8f, 16f);
+			this.AutoScaleMode = AutoScaleMode.Font;
 			this.BackColor = Color.AliceBlue;
-			base.ClientSize = new Size(120, 452);
-			base.Controls.Add(this.toolStripDraw);
+			this.ClientSize = new Size(120, 452);
+			this.Controls.Add(this.toolStripDraw);
 			this.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			base.FormBorderStyle = FormBorderStyle.FixedDialog;
-			base.Icon = (Icon)resources.GetObject("$this.Icon");
-			base.Margin = new Padding(5, 3, 5, 3);
-			base.MaximizeBox = false;
-			base.MinimizeBox = false;
-			base.Name = "FormDrawToolbarDettached";
+			this.FormBorderStyle = FormBorderStyle.FixedDialog;
+			this.Icon = (Icon)resources.GetObject("$this.Icon");
+			this.Margin = new Padding(5, 3, 5, 3);
+			this.MaximizeBox = false;
+			this.MinimizeBox = false;
+			this.Name = "FormDrawToolbarDettached";
 			this.Text = "Draw";
-			base.FormClosing += new FormClosingEventHandler(this.FormDrawToolbarDettached_FormClosing);
-			base.Load += new EventHandler(this.FormDrawToolbarDettached_Load);
+			this.FormClosing += new FormClosingEventHandler(this.FormDrawToolbarDettached_FormClosing);
+			this.Load += new EventHandler(this.FormDrawToolbarDettached_Load);
 			this.toolStripDraw.ResumeLayout(false);
 			this.toolStripDraw.PerformLayout();
 			this.contextMenuDrawTools.ResumeLayout(false);
-			base.ResumeLayout(false);
-			base.PerformLayout();
+			this.ResumeLayout(false);
+			this.PerformLayout();
 		}
 	}
 }
