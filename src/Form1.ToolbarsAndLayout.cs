@@ -158,7 +158,7 @@ namespace ScreenCamera
 			frmWebcamToolbar.hWndMainUI = (long)Handle;
 			frmWebcamToolbar.Show();
 			itypefloatingtoolbartobringtofront = 3;
-			timerBringLoatingToolbarToFrontStep1.Enabled = true;
+			timerBringFloatingToolbarToFrontStep1.Enabled = true;
 		}
 
 		private void frmWebcamToolbar_FormClosed(object sender, EventArgs e)
@@ -176,7 +176,7 @@ namespace ScreenCamera
 			frmScreenCaptureFPSToolbar.hWndMainUI = (long)Handle;
 			frmScreenCaptureFPSToolbar.Show();
 			itypefloatingtoolbartobringtofront = 1;
-			timerBringLoatingToolbarToFrontStep1.Enabled = true;
+			timerBringFloatingToolbarToFrontStep1.Enabled = true;
 		}
 
 		private void frmScreenCaptureFPSToolbar_FormClosed(object sender, EventArgs e)
@@ -194,7 +194,7 @@ namespace ScreenCamera
 			frmMovieToolbar.hWndMainUI = (long)Handle;
 			frmMovieToolbar.Show();
 			itypefloatingtoolbartobringtofront = 2;
-			timerBringLoatingToolbarToFrontStep1.Enabled = true;
+			timerBringFloatingToolbarToFrontStep1.Enabled = true;
 		}
 
 		private void frmMovieToolbar_FormClosed(object sender, EventArgs e)
@@ -212,7 +212,7 @@ namespace ScreenCamera
 			frmSlideshowSecondsIntervalToolbar.hWndMainUI = (long)Handle;
 			frmSlideshowSecondsIntervalToolbar.Show();
 			itypefloatingtoolbartobringtofront = 0;
-			timerBringLoatingToolbarToFrontStep1.Enabled = true;
+			timerBringFloatingToolbarToFrontStep1.Enabled = true;
 		}
 
 		private void frmSlideshowSecondsIntervalToolbar_FormClosed(object sender, EventArgs e)
@@ -320,9 +320,9 @@ namespace ScreenCamera
 		/// Setting TopMost here and clearing it on the next timer raises the toolbar above other
 		/// windows without leaving it pinned on top.
 		/// </summary>
-		private void timerBringLoatingToolbarToFrontStep1_Tick(object sender, EventArgs e)
+		private void timerBringFloatingToolbarToFrontStep1_Tick(object sender, EventArgs e)
 		{
-			timerBringLoatingToolbarToFrontStep1.Enabled = false;
+			timerBringFloatingToolbarToFrontStep1.Enabled = false;
 			// The codes 0 slideshow, 1 FPS, 2 movie and 3 webcam must match the values set by
 			// button20-23 and the switch in Step2.
 			// A toolbar closed before this tick has left its field null and is skipped.
@@ -353,12 +353,12 @@ namespace ScreenCamera
 				}
 				break;
 			}
-			timerBringLoatingToolbarToFrontStep2.Enabled = true;
+			timerBringFloatingToolbarToFrontStep2.Enabled = true;
 		}
 
-		private void timerBringLoatingToolbarToFrontStep2_Tick(object sender, EventArgs e)
+		private void timerBringFloatingToolbarToFrontStep2_Tick(object sender, EventArgs e)
 		{
-			timerBringLoatingToolbarToFrontStep2.Enabled = false;
+			timerBringFloatingToolbarToFrontStep2.Enabled = false;
 			// Each branch is wrapped in try because the toolbar may have been closed between the
 			// two ticks, leaving its field null.
 			switch (itypefloatingtoolbartobringtofront)

@@ -60,8 +60,8 @@ namespace ScreenCamera
             this.timerShowSelectRegion = new System.Windows.Forms.Timer(this.components);
             this.timerCommandRecordStartHidden = new System.Windows.Forms.Timer(this.components);
             this.timerHideTipSucess = new System.Windows.Forms.Timer(this.components);
-            this.timerBringLoatingToolbarToFrontStep1 = new System.Windows.Forms.Timer(this.components);
-            this.timerBringLoatingToolbarToFrontStep2 = new System.Windows.Forms.Timer(this.components);
+            this.timerBringFloatingToolbarToFrontStep1 = new System.Windows.Forms.Timer(this.components);
+            this.timerBringFloatingToolbarToFrontStep2 = new System.Windows.Forms.Timer(this.components);
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.toolStripButton3 = new System.Windows.Forms.ToolStripButton();
             this.btnRecord = new System.Windows.Forms.ToolStripButton();
@@ -408,15 +408,15 @@ namespace ScreenCamera
             this.timerHideTipSucess.Interval = 2000;
             this.timerHideTipSucess.Tick += new System.EventHandler(this.timerHideTipSucess_Tick);
             // 
-            // timerBringLoatingToolbarToFrontStep1
+            // timerBringFloatingToolbarToFrontStep1
             // 
-            this.timerBringLoatingToolbarToFrontStep1.Interval = 1;
-            this.timerBringLoatingToolbarToFrontStep1.Tick += new System.EventHandler(this.timerBringLoatingToolbarToFrontStep1_Tick);
+            this.timerBringFloatingToolbarToFrontStep1.Interval = 1;
+            this.timerBringFloatingToolbarToFrontStep1.Tick += new System.EventHandler(this.timerBringFloatingToolbarToFrontStep1_Tick);
             // 
-            // timerBringLoatingToolbarToFrontStep2
+            // timerBringFloatingToolbarToFrontStep2
             // 
-            this.timerBringLoatingToolbarToFrontStep2.Interval = 1;
-            this.timerBringLoatingToolbarToFrontStep2.Tick += new System.EventHandler(this.timerBringLoatingToolbarToFrontStep2_Tick);
+            this.timerBringFloatingToolbarToFrontStep2.Interval = 1;
+            this.timerBringFloatingToolbarToFrontStep2.Tick += new System.EventHandler(this.timerBringFloatingToolbarToFrontStep2_Tick);
             // 
             // toolStrip1
             // 
@@ -812,8 +812,8 @@ namespace ScreenCamera
         private System.Windows.Forms.ToolStripMenuItem x600ToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator9;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator10;
-        private System.Windows.Forms.Timer timerBringLoatingToolbarToFrontStep1;
-        private System.Windows.Forms.Timer timerBringLoatingToolbarToFrontStep2;
+        private System.Windows.Forms.Timer timerBringFloatingToolbarToFrontStep1;
+        private System.Windows.Forms.Timer timerBringFloatingToolbarToFrontStep2;
         private System.Windows.Forms.ToolStripButton toolStripButton5;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator11;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator12;

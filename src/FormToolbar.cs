@@ -1153,7 +1153,7 @@ namespace ScreenCamera
             frmMovieToolbar.Show();
 
             itypefloatingtoolbartobringtofront = 2;
-            timerBringLoatingToolbarToFrontStep1.Enabled = true;
+            timerBringFloatingToolbarToFrontStep1.Enabled = true;
 
         }
 
@@ -1179,7 +1179,7 @@ namespace ScreenCamera
 
 
             itypefloatingtoolbartobringtofront = 3;
-            timerBringLoatingToolbarToFrontStep1.Enabled = true;
+            timerBringFloatingToolbarToFrontStep1.Enabled = true;
 
 
         }
@@ -1340,7 +1340,7 @@ namespace ScreenCamera
             frmSlideshowSecondsIntervalToolbar.Show();
 
             itypefloatingtoolbartobringtofront = 0;
-            timerBringLoatingToolbarToFrontStep1.Enabled = true;
+            timerBringFloatingToolbarToFrontStep1.Enabled = true;
         }
 
         private void frmSlideshowSecondsIntervalToolbar_FormClosed(object sender, EventArgs e)
@@ -1446,7 +1446,7 @@ namespace ScreenCamera
             frmScreenCaptureFPSToolbar.hWndMainUI = this.hWndMainUI;
             frmScreenCaptureFPSToolbar.Show();
             itypefloatingtoolbartobringtofront = 1;
-            timerBringLoatingToolbarToFrontStep1.Enabled = true;
+            timerBringFloatingToolbarToFrontStep1.Enabled = true;
         }
 
         private void fullScreenToolStripMenuItem_Click_1(object sender, EventArgs e)
@@ -1502,9 +1502,9 @@ namespace ScreenCamera
         /// the next tick clears it, so the window ends up raised above others without staying
         /// pinned.
         /// </summary>
-        private void timerBringLoatingToolbarToFrontStep1_Tick(object sender, EventArgs e)
+        private void timerBringFloatingToolbarToFrontStep1_Tick(object sender, EventArgs e)
         {
-            timerBringLoatingToolbarToFrontStep1.Enabled = false;
+            timerBringFloatingToolbarToFrontStep1.Enabled = false;
 
             // The values of itypefloatingtoolbartobringtofront are set by the show handlers: 0 is
             // slideshow, 1 is capture frame-rate, 2 is movie and 3 is webcam. Any other value does
@@ -1528,12 +1528,12 @@ namespace ScreenCamera
                     frmWebcamToolbar.TopMost = true;
                     break;
             }
-            timerBringLoatingToolbarToFrontStep2.Enabled = true;
+            timerBringFloatingToolbarToFrontStep2.Enabled = true;
         }
 
-        private void timerBringLoatingToolbarToFrontStep2_Tick(object sender, EventArgs e)
+        private void timerBringFloatingToolbarToFrontStep2_Tick(object sender, EventArgs e)
         {
-            timerBringLoatingToolbarToFrontStep2.Enabled = false;
+            timerBringFloatingToolbarToFrontStep2.Enabled = false;
             // The toolbar may have been closed between the two ticks. Its FormClosed handler then
             // sets the field to null, and the empty catch absorbs that case.
             switch (itypefloatingtoolbartobringtofront)
