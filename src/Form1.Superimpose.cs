@@ -503,7 +503,7 @@ namespace ScreenCamera
                                         // The font family name is the fontComboBox1 item at
                                         // m_font_index, so that index must be valid for the
                                         // combo's current items.
-                                        String WatermarkText = ((System.Windows.Forms.ComboBox)fontComboBox1).Items[watermarkitem.m_font_index].ToString();
+                                        String sfontname = fontComboBox1.Items[watermarkitem.m_font_index].ToString();
 
                                         // The style flags are ORed together, so any mix of bold,
                                         // italic, underline and strikeout can be combined.
@@ -541,7 +541,7 @@ namespace ScreenCamera
                                         // for every text watermark on every frame.
                                         while (size.Width < max_width_to_paint_pix2 && watermarkitem.m_sText.Length > 0)
                                         {
-                                            Font font = new System.Drawing.Font(WatermarkText, emSize, fontStyle);
+                                            Font font = new System.Drawing.Font(sfontname, emSize, fontStyle);
 
                                             size = G.MeasureString(watermarkitem.m_sText, font);
                                             emSize++;
@@ -550,7 +550,7 @@ namespace ScreenCamera
                                         // emSize has already been incremented after the last
                                         // measurement, so the font is made one step smaller: the
                                         // one whose size sets the box below (1 if none was).
-                                        Font fontSettingSize = new System.Drawing.Font(WatermarkText, Math.Max(1, emSize - 1), fontStyle);
+                                        Font fontSettingSize = new System.Drawing.Font(sfontname, Math.Max(1, emSize - 1), fontStyle);
 
 
                                         // The background, border and anchoring all use the

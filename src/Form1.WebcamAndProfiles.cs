@@ -169,14 +169,14 @@ namespace ScreenCamera
             // WatermarkList. The dialog starts from textBox2's text.
             WatermarkItem selected_item = (WatermarkItem)WatermarkList[iCurrentWatermarkIndex];
 
-            FormEnterTextForWatermark FormEnterTextForWatermark2 = new FormEnterTextForWatermark();
-            FormEnterTextForWatermark2.sTextEntered = textBox2.Text;
-            FormEnterTextForWatermark2.ShowDialog();
+            FormEnterTextForWatermark frm = new FormEnterTextForWatermark();
+            frm.sTextEntered = textBox2.Text;
+            frm.ShowDialog();
             // Leaving the dialog without confirming keeps the item's current text.
-            if (FormEnterTextForWatermark2.bok == false)
+            if (frm.bok == false)
                 return;
 
-            selected_item.m_sText = FormEnterTextForWatermark2.sTextEntered;
+            selected_item.m_sText = frm.sTextEntered;
             textBox2.Text = selected_item.m_sText;
 
         }
